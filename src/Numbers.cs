@@ -1,0 +1,80 @@
+using UnityEngine;
+
+public class Numbers
+{
+
+	public Numbers()
+	{
+	} // constructor
+
+
+	/// <summary>
+	/// Groups by thousands with commas, e.g. 1234567 gives "1,234,567" and 1005 gives "1,005"; the
+	/// remainder is rounded, so 999.6 gives "1000".
+	/// </summary>
+	public static string format(float val)
+	{
+		string str = string.Empty;
+		string zstr;
+		string zzstr;
+
+		// Find out how many Millions we have
+		float millions = val / 1000000.0f;
+		millions = Mathf.Floor(millions);
+		if(millions > 0.0f)
+		{
+			zstr = millions.ToString() + ",";
+			str += zstr;
+			val -= (millions * 1000000.0f);
+		}
+
+		// Find out how many thousands
+		float thousands = val / 1000.0f;
+		thousands = Mathf.Floor(thousands);
+		if(thousands > 0.0f || millions > 0.0f)
+		{
+			zstr = thousands.ToString() + ",";
+			if(str.Length > 0)
+			{
+				if(zstr.Length == 2)
+					zstr = "00" + zstr;
+				if(zstr.Length == 3)
+					zstr = "0" + zstr;
+			}
+			str += zstr;
+			val -= (thousands * 1000.0f);
+		}
+
+		// Show the remaining val
+		zzstr = string.Empty + Mathf.Round(val);
+		if(str.Length > 0)
+		{
+			if(zzstr.Length == 1)
+				zzstr = "00" + zzstr;
+			if(zzstr.Length == 2)
+				zzstr = "0" + zzstr;
+		}
+		str += zzstr;
+
+		return(str);
+
+	} // format
+
+
+	/// <summary>
+	/// Returns 0 to count-1; a count below 1 is treated as 1, so the result is then 0.
+	/// </summary>
+	public static int randomIndex(int count)
+	{
+		int val;
+
+		if(count < 1)
+			count = 1;
+		val = Mathf.FloorToInt(Random.Range(0.0f,(float)(count - 0.01f)));
+		if(val >= count)
+			val = 0;
+
+		return(val);
+	}
+
+}

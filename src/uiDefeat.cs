@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// Defeat screen. It stays hidden until the delay has passed.
+/// </summary>
+public class uiDefeat : uiWidget {
+
+	bool IntroMusic;
+
+	public static void activate (float delay) {
+		uiDefeat v = Game.UI.activate(Game.UI.DEFEAT) as uiDefeat;
+		v.gameObject.SetActive(false);
+		Clock.evt(v.init, delay);
+		// The intro music starts 4 seconds after activation unless Retry has cleared IntroMusic by
+		// then.
+		Clock.evt(v.introMusic, 4);
+	}
+
+	private void init() {
+		popIn();
+		IntroMusic = true;
+		getText("Header/Caption").text = Lang.fetch("defeat");
+		getText("Msg").text = Lang.fetch("castle_destroyed");
+		getText("Earned").text = Lang.fetch("reward_minions");
+		getText("Retry/Text").text = Lang.fetch("retry");
+		getText("Upgrades/Text").text = Lang.fetch("upgrades");
+		getText("Gold Earned").text = ""+Numbers.format(Battle.Field.Gold);
+	}
+
+	void introMusic() {
+		if (IntroMusic) Juke.Box.intro();
+	}
+
+	public void btnRetry() {
+		if (!Active) return;
+		// Retry clears the flag so the pending intro music does not play over the new battle.
+		IntroMusic = false;
+		popOut(true, Battle.Field.retryBattle);
+	}
+
+	public void btnUpgrades() {
+		if (!Active) return;
+		IntroMusic = true;
+		popOut(true, Battle.Field.upgradeAfterBattle);
+	}
+
+}
