@@ -21,7 +21,7 @@ public class fxDeath
 	public bool cast()
 	{
 		// Get me a list of all visible enemy units
-		Targets = ai.Minions.unitsInSight();
+		Targets = ai.Minions.unitsInSight(-2.0f);
 
 		if(Targets.Count < 1)
 			return(false);
