@@ -10,8 +10,10 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		string objectName;
 		internal bool destroyed;
+
+		public virtual string name { get { return objectName; } set { objectName = value; } }
 
 		public Object() { }
 
@@ -147,6 +149,7 @@ namespace UnityEngine
 		internal bool started;
 
 		public GameObject gameObject { get { return go; } internal set { go = value; } }
+		public override string name { get { return go.name; } set { go.name = value; } }
 		public Transform transform { get { return go.transform; } }
 
 		public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
@@ -336,7 +339,6 @@ namespace UnityEngine
 		{
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.gameObject = owner;
-			c.name = owner.name;
 			return c;
 		}
 
