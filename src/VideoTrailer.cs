@@ -21,6 +21,7 @@ public class VideoTrailer : MonoBehaviour {
 		Game.TrailerMode = true;
 		uiShade.fadeIn();
 		unlockAll();
+		Prefabs.loadWarriors();
 		hideStartGUI();
 		showBattleGUI();
 		Game.Castle.beginBattle();
