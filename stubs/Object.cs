@@ -438,7 +438,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField)) || t.Assembly == typeof(StandIn).Assembly;
-					if (!serialized || f.IsNotSerialized || f.IsInitOnly) continue;
+					if (!serialized || f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly) continue;
 					f.SetValue(to, remap(f.GetValue(from), map));
 				}
 			}
