@@ -1,12 +1,14 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Builds the scene on a fresh save file, as the program does on its start.
+/// Builds the scene on a fresh save file, as the program does on its start, with the game's
+/// statics as a new process has them.
 /// </summary>
 public abstract class Start
 {
@@ -20,6 +22,13 @@ public abstract class Start
 	{
 		Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"));
 		UnityEngine.Random.InitState(7);
+		foreach (Type t in typeof(GameMain).Assembly.GetTypes())
+		{
+			if (t.ContainsGenericParameters) continue;
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			if (t.TypeInitializer != null) unsafe { ((delegate*<void>)t.TypeInitializer.MethodHandle.GetFunctionPointer())(); }
+		}
 		if (prepare != null)
 		{
 			PlayerData data = new PlayerData();
