@@ -46,9 +46,13 @@ public class FirstLaunch : Start
 	public void LanguageThenDifficultyThenStartScreen()
 	{
 		Launch();
-		Assert.Contains("English", Run("wait 1"));
-		string s = Run("press uiLang.btnFR", "wait 1", "press uiDifficulty.btnHard", "wait 2");
+		string s = Run("wait 1");
+		Assert.Contains("English", s);
+		Assert.DoesNotContain("DIFFICULTY", s);
+		Assert.Contains("DIFFICULTY(Clone)/Header/Caption: Difficulté", Run("press uiLang.btnFR", "wait 1"));
+		s = Run("press uiDifficulty.btnEasy", "wait 2");
 		Assert.Contains("Jour 1", s);
-		Assert.Equal(3, Game.API.Data.Difficulty);
+		Assert.Contains("CASTLEHUD(Clone)/HP/Txt: 1800 / 1800", s);
+		Assert.Equal(1, Game.API.Data.Difficulty);
 	}
 }
