@@ -62,7 +62,7 @@ public static class Program
 		string[] parts = target.Split('.');
 		Type type = parts.Length == 2 ? typeof(GameMain).Assembly.GetType(parts[0]) : null;
 		MethodInfo method = type?.GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
-		List<Component> found = method == null ? new List<Component>() : Live().Where(g => g.activeInHierarchy)
+		List<Component> found = method == null ? new List<Component>() : StandIn.Live().Where(g => g.activeInHierarchy)
 			.SelectMany(g => g.GetComponents<Component>()).Where(c => type.IsInstanceOfType(c)).ToList();
 		if (found.Count == 0) Console.WriteLine("nothing to press: " + target);
 		foreach (Component c in found)
@@ -76,25 +76,13 @@ public static class Program
 	{
 		StringBuilder sb = new StringBuilder();
 		GameObject canvas = GameObject.Find("XUI Canvas");
-		foreach (GameObject g in Tree(canvas).Where(g => g.activeInHierarchy))
+		foreach (GameObject g in StandIn.Tree(canvas).Where(g => g.activeInHierarchy))
 			foreach (Text t in g.GetComponents<Text>())
 				if (t.text != "") sb.AppendLine(PathOf(g, canvas) + ": " + t.text);
 		foreach (string root in new[] { "Minions", "Warriors" })
-			foreach (aiUnit u in Tree(GameObject.Find(root)).SelectMany(g => g.GetComponents<aiUnit>()).Where(u => u.Alive))
+			foreach (aiUnit u in StandIn.Tree(GameObject.Find(root)).SelectMany(g => g.GetComponents<aiUnit>()).Where(u => u.Alive))
 				sb.AppendLine(u.GetType().Name + " " + u.name.Replace("(Clone)", "") + " " + u.Pos.x.ToString("0.0", CultureInfo.InvariantCulture) + "," + u.Pos.y.ToString("0.0", CultureInfo.InvariantCulture) + " " + u.HP + "/" + u.TotalHP);
 		return sb.ToString();
-	}
-
-	static IEnumerable<GameObject> Live()
-	{
-		return StandIn.Roots.SelectMany(Tree);
-	}
-
-	static IEnumerable<GameObject> Tree(GameObject g)
-	{
-		yield return g;
-		for (int i = 0; i < g.transform.childCount; i++)
-			foreach (GameObject d in Tree(g.transform.GetChild(i).gameObject)) yield return d;
 	}
 
 	static string PathOf(GameObject g, GameObject top)

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's object model (Object, GameObject, Component, Transform and the
 // MonoBehaviour messages). Unity cannot run here; this lets the game's own scripts run unchanged.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -79,7 +78,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return trans; } }
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return active; } }
 
 		/// <summary>
@@ -136,7 +134,7 @@ namespace UnityEngine
 		/// </summary>
 		public static GameObject Find(string name)
 		{
-			foreach (GameObject g in StandIn.liveObjects())
+			foreach (GameObject g in StandIn.Live())
 				if (g.name == name && g.activeInHierarchy) return g;
 			return null;
 		}
@@ -157,14 +155,13 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		public bool enabled = true;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform parentT;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -180,8 +177,6 @@ namespace UnityEngine
 			set { localPosition = parentT == null ? value : value - parentT.position; }
 		}
 
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 
 		public void SetParent(Transform p) { SetParent(p, true); }
 
@@ -237,8 +232,6 @@ namespace UnityEngine
 			if (parentT != null) return parentT.children;
 			return StandIn.roots.Select(g => g.transform).ToList();
 		}
-
-		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 	}
 
 	public class RectTransform : Transform
@@ -266,8 +259,6 @@ namespace UnityEngine
 		static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
 		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
-		public static IReadOnlyList<GameObject> Roots { get { return roots.ToList(); } }
-
 		/// <summary>
 		/// Runs one frame of dt seconds: time advances, then Start and Update reach every live,
 		/// active behaviour.
@@ -277,16 +268,16 @@ namespace UnityEngine
 			Time.deltaTime = dt;
 			Time.time += dt;
 			Time.realtimeSinceStartup += dt;
-			List<MonoBehaviour> live = liveObjects().Where(g => g.activeInHierarchy)
+			List<MonoBehaviour> live = Live().Where(g => g.activeInHierarchy)
 				.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 			foreach (MonoBehaviour b in live)
 			{
-				if (b.started || b.destroyed || !b.enabled || !b.gameObject.activeInHierarchy) continue;
+				if (b.started || b.destroyed || !b.gameObject.activeInHierarchy) continue;
 				b.started = true;
 				send(b, "Start");
 			}
 			foreach (MonoBehaviour b in live)
-				if (!b.destroyed && b.enabled && b.gameObject.activeInHierarchy) send(b, "Update");
+				if (!b.destroyed && b.gameObject.activeInHierarchy) send(b, "Update");
 		}
 
 		/// <summary>
@@ -322,17 +313,20 @@ namespace UnityEngine
 			return type.IsInstanceOfType(blank) ? blank : null;
 		}
 
-		internal static IEnumerable<GameObject> liveObjects()
+		/// <summary>
+		/// Every object in the scene, each before its children.
+		/// </summary>
+		public static IEnumerable<GameObject> Live()
 		{
 			foreach (GameObject g in roots.ToList())
-				foreach (GameObject d in tree(g)) yield return d;
+				foreach (GameObject d in Tree(g)) yield return d;
 		}
 
-		static IEnumerable<GameObject> tree(GameObject g)
+		public static IEnumerable<GameObject> Tree(GameObject g)
 		{
 			yield return g;
 			foreach (Transform c in g.transform.children.ToList())
-				foreach (GameObject d in tree(c.go)) yield return d;
+				foreach (GameObject d in Tree(c.go)) yield return d;
 		}
 
 		internal static Component create(Type type, GameObject owner)

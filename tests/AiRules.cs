@@ -10,13 +10,13 @@ public class AiRules : Start
 	static aiMinion minion(float x, float y, string path = "Minions/Scimitar")
 	{
 		ai.Minions.spawnAt(path, new Vector3(x, y, 0));
-		return Root.Minions.GetChild(Root.Minions.childCount - 1).GetComponent<aiMinion>();
+		return StandIn.Tree(Root.Minions.gameObject).Last().GetComponent<aiMinion>();
 	}
 
 	static aiWarrior warrior(float x, float y, string path = "Warriors/Hoplite")
 	{
 		ai.Warriors.deploy(path, new Vector2(x, y));
-		return Root.Warriors.GetChild(Root.Warriors.childCount - 1).GetComponent<aiWarrior>();
+		return StandIn.Tree(Root.Warriors.gameObject).Last().GetComponent<aiWarrior>();
 	}
 
 	public AiRules()
