@@ -89,9 +89,9 @@ namespace UnityEngine
 			return values;
 		}
 
-		public static string GetString(string key, string defaultValue = "")
+		public static string GetString(string key)
 		{
-			return store().TryGetValue(key, out string v) ? v : defaultValue;
+			return store().TryGetValue(key, out string v) ? v : "";
 		}
 
 		public static void SetString(string key, string value) { store()[key] = value; }

@@ -246,9 +246,6 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public class HideInInspector : Attribute { }
 
-	[AttributeUsage(AttributeTargets.Field)]
-	public class SerializeField : Attribute { }
-
 	/// <summary>
 	/// What the engine itself does around the scripts: the scene, the frame loop, the messages,
 	/// prefab assets and copies. The host and the tests drive the game through these calls.
@@ -431,7 +428,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField)) || t.Assembly == typeof(StandIn).Assembly;
+					bool serialized = f.IsPublic || t.Assembly == typeof(StandIn).Assembly;
 					if (!serialized || f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly) continue;
 					f.SetValue(to, remap(f.GetValue(from), map));
 				}

@@ -24,7 +24,7 @@ public class BattleTests : Start
 	/// </summary>
 	static string Tap(float x, float y)
 	{
-		Vector2 o = Game.Cam.uiPosToScene(Vector2.zero), u = Game.Cam.uiPosToScene(new Vector2(1, 1)) - o;
+		Vector2 o = Game.Cam.uiPosToScene(new Vector2(0, 0)), u = Game.Cam.uiPosToScene(new Vector2(1, 1)) - o;
 		return string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", (x - o.x) / u.x, (y - o.y) / u.y);
 	}
 
