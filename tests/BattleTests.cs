@@ -28,11 +28,6 @@ public class BattleTests : Start
 		return string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", (x - o.x) / u.x, (y - o.y) / u.y);
 	}
 
-	static PlayerData Saved()
-	{
-		return JsonUtility.FromJson<PlayerData>(PlayerPrefs.GetString("PlayerData"));
-	}
-
 	static int Count(string screen, string line)
 	{
 		return screen.Split('\n').Count(l => l.StartsWith(line));

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
@@ -44,12 +42,6 @@ public class FlowTests : Start
 	static string Units(string screen)
 	{
 		return string.Join("\n", screen.Split('\n').Where(l => l.StartsWith("ai")));
-	}
-
-	static PlayerData Saved()
-	{
-		string file = File.ReadAllText(Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS"));
-		return JsonUtility.FromJson<PlayerData>(JsonDocument.Parse(file).RootElement.GetProperty("PlayerData").GetString());
 	}
 
 	static void DestroyCastle() { Game.Castle.takeMeleeDamage(99999); }

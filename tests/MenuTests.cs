@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.Json;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;
@@ -15,12 +14,6 @@ using Xunit;
 public class MenuTests : Start
 {
 	internal static void English(PlayerData d) { d.Language = "en"; d.Difficulty = 2; }
-
-	internal static PlayerData Saved()
-	{
-		string file = File.ReadAllText(Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS"));
-		return JsonUtility.FromJson<PlayerData>(JsonSerializer.Deserialize<Dictionary<string, string>>(file)["PlayerData"]);
-	}
 
 	internal static string Line(string show, string path)
 	{
@@ -177,8 +170,6 @@ public class MenuTests : Start
 /// </summary>
 public class MenuRules : Start
 {
-	static PlayerData Saved() { return MenuTests.Saved(); }
-
 	[Fact]
 	public void ExactGoldBuysTheLastLevelAndMaxLevelsOfferNoBuy()
 	{

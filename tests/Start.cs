@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
@@ -16,6 +17,15 @@ public abstract class Start
 	{
 		foreach (string c in commands) Program.Execute(c);
 		return Program.Show();
+	}
+
+	/// <summary>
+	/// The player data as the save file on disk holds it.
+	/// </summary>
+	protected static PlayerData Saved()
+	{
+		string file = File.ReadAllText(Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS"));
+		return JsonUtility.FromJson<PlayerData>(JsonDocument.Parse(file).RootElement.GetProperty("PlayerData").GetString());
 	}
 
 	protected static void Launch(Action<PlayerData> prepare = null, bool trailer = false)
