@@ -29,17 +29,10 @@ namespace UnityEngine
 
 		public override string ToString() { return name; }
 
-		public static Object Instantiate(Object original)
-		{
-			if (original is GameObject go) return StandIn.cloneTree(go, out _);
-			if (original is Component c)
-			{
-				StandIn.cloneTree(c.gameObject, out var map);
-				return map[c];
-			}
-			Object copy = (Object)original.MemberwiseClone();
-			return copy;
-		}
+		/// <summary>
+		/// The game copies whole prefab objects only.
+		/// </summary>
+		public static Object Instantiate(Object original) { return StandIn.cloneTree((GameObject)original); }
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
@@ -47,7 +40,6 @@ namespace UnityEngine
 		{
 			if (dead(obj)) return;
 			if (obj is GameObject go) StandIn.destroyTree(go, true);
-			else if (obj is Transform t) StandIn.destroyTree(t.gameObject, true);
 			else if (obj is Component c)
 			{
 				c.gameObject.components.Remove(c);
@@ -387,9 +379,9 @@ namespace UnityEngine
 		/// Copies a whole tree with every component's fields; a reference to an object inside the
 		/// copied tree points at its copy.
 		/// </summary>
-		internal static GameObject cloneTree(GameObject source, out Dictionary<Object, Object> map)
+		internal static GameObject cloneTree(GameObject source)
 		{
-			map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
+			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			GameObject copy = copyObjects(source, null, map);
 			copy.name = source.name + "(Clone)";
 			foreach (KeyValuePair<Object, Object> pair in map.ToList())
