@@ -366,7 +366,7 @@ public class BattleField {
 		
 		uiReward.battlePlayed();
 		
-		Game.API.Data.Gold += Mathf.RoundToInt(gold);
+		Game.API.Data.Gold += Mathf.RoundToInt(gold) + Mathf.RoundToInt(Gold);
 		Game.API.save();
 		
 		Juke.Box.victory();
@@ -464,8 +464,7 @@ public class BattleField {
 		hideBattleGUI();
 		uiNewBeast.deactivate();
 
-		// Battle gold is banked only here; victory() banks just the day bonus, not the per-kill
-		// Gold.
+		// The battle's per-kill Gold is banked on defeat, as on victory.
 		Game.API.Data.Gold += Mathf.RoundToInt(Gold);
 		Game.API.save();
 		

@@ -76,19 +76,20 @@ public class Events:Object
 
 
 	/// <summary>
-	/// Walks the count taken at the start, so listeners added during a fire are not called until
-	/// the next fire; removing one mid-fire shifts the list and can skip or run past the end.
+	/// Walks a copy of the list taken at the start, so listeners added during a fire are not called
+	/// until the next fire, and one removed mid-fire is not called once it is gone.
 	/// </summary>
 	public static void fire(int eid)
 	{
 		EventListener ecb;
 		int l,c;
+		List<EventListener> list = new List<EventListener>(Listeners);
 
-		l = Listeners.Count;
+		l = list.Count;
 		for(c=0;c<l;++c)
 		{
-			ecb = Listeners[c];
-			if(ecb.Eid == eid)
+			ecb = list[c];
+			if(ecb.Eid == eid && Listeners.Contains(ecb))
 			{
 				ecb.invoke();
 			}

@@ -8,6 +8,7 @@ public class GameCastle : UnityEngine.MonoBehaviour
     aiWizard[] Wizards;
     UnityEngine.GameObject RestoreFX1;
     UnityEngine.GameObject RestoreFX2;
+    ClockEvent RestoreTimer;
 
     [UnityEngine.HideInInspector]
     public float TotalHP;
@@ -122,6 +123,10 @@ public class GameCastle : UnityEngine.MonoBehaviour
         resetStage();
         XUI.CastleHUD.update();
 
+        // Sparkles of an earlier restore still showing go now, with their timer.
+        removeRestoreFX();
+        if ( RestoreTimer != null ) RestoreTimer.cancel();
+
         float x = 7.0f;
         float y = -2.3f;
         float z = BattleField.y2z( y );
@@ -133,7 +138,7 @@ public class GameCastle : UnityEngine.MonoBehaviour
         RestoreFX2 = Prefabs.clone( Game.FX.HealSparkle, Root.FX, new UnityEngine.Vector3( x, y, z ), 0 );
 
         // The sparkles show for 2 s.
-        Clock.evt( removeRestoreFX, 2, false );
+        RestoreTimer = Clock.evt( removeRestoreFX, 2, false );
     }
 
 

@@ -156,8 +156,8 @@ public class GameSetup
 	    WizardUpCost[2] = new []{ 0, 0, 2000, 6000, 12000 };
 	    WizardUpCost[3] = new []{ 0, 0, 3000, 9000, 18000 };
 
-	    // Only rows 1 to 5 exist, yet warriorUpCost accepts index 6, which would throw on this
-	    // table.
+	    // Only rows 1 to 5 exist: warriorUpCost gives 0 for the sixth warrior, which has no
+	    // upgrades.
 	    WarriorUpCost = new int[6][];
 	    
 	    WarriorUpCost[1] = new []{ 0, 0, 5000, 8000, 11000, 0 };
@@ -510,7 +510,7 @@ public class GameSetup
 
 	public static int warriorUpCost(int index, int level)
 	{
-	    if (index < 1 || index > WarriorCount || level < 1 || level > WarriorMaxLevel)
+	    if (index < 1 || index >= WarriorUpCost.Length || level < 1 || level > WarriorMaxLevel)
 	    {
 	        return 0;
 	    }

@@ -110,9 +110,9 @@ public class InputManager
 				if(UpCallback != null)
 					UpCallback(InputPos,screenToGUI(InputPos));
 
-				// Fire an event for a tap if the button-down time was less than
-				// the callback point
-				if(TimeDown < 0.5f)
+				// Fire an event for a tap if it did not move and the button-down time
+				// was less than the hold point
+				if(!DownMoved && TimeDown < TimeForHold)
 				{
 					if(TapCallback != null)
 						TapCallback(InputPos,screenToGUI(InputPos));

@@ -10,13 +10,14 @@ public class Numbers
 
 	/// <summary>
 	/// Groups by thousands with commas, e.g. 1234567 gives "1,234,567" and 1005 gives "1,005"; the
-	/// remainder is rounded, so 999.6 gives "1000".
+	/// value is rounded first, so 1999.6 gives "2,000".
 	/// </summary>
 	public static string format(float val)
 	{
 		string str = string.Empty;
 		string zstr;
 		string zzstr;
+		val = Mathf.Round(val);
 
 		// Find out how many Millions we have
 		float millions = val / 1000000.0f;

@@ -52,6 +52,7 @@ public class aiUnit : MonoBehaviour
     Color FadeColor;
 
     Handlers.Simple mCallback;
+    ClockEvent mTimer;
 
     //////////////////////////////////
 
@@ -98,15 +99,18 @@ public class aiUnit : MonoBehaviour
             value = true;
         }
 
-        // Any pending callback from an earlier motion is dropped here, so only the latest motion's
-        // callback fires. The timer that was already scheduled still runs, but finds null or the
-        // newer callback.
+        // Any pending callback from an earlier motion is dropped here, with its timer, so only the
+        // latest motion's callback fires, after its own delay.
         this.mCallback = null;
+        if (this.mTimer != null)
+        {
+            this.mTimer.cancel();
+        }
 
         if (callback != null)
         {
             this.mCallback = callback;
-            Clock.evt(this.fireCallback, delay);
+            this.mTimer = Clock.evt(this.fireCallback, delay);
         }
 
         return value;
@@ -135,12 +139,13 @@ public class aiUnit : MonoBehaviour
 
     private void fireCallback()
     {
-        if (this.mCallback == null)
+        if (this.mCallback == null || this.Destroyed)
         {
             return;
         }
-        this.mCallback();
+        Handlers.Simple callback = this.mCallback;
         this.mCallback = null;
+        callback();
     }
 
     //  HitFlashes

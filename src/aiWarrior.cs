@@ -57,6 +57,7 @@ public class aiWarrior : aiUnit
 
     GameObject RestoreFX1;
     GameObject RestoreFX2;
+    ClockEvent RestoreTimer;
 
     public override void init()
     {
@@ -650,6 +651,13 @@ public class aiWarrior : aiUnit
         this.HP = this.TotalHP;
         this.hpChanged();
 
+        // Effects of an earlier restore still showing go now, with their timer.
+        this.removeRestoreFX();
+        if (this.RestoreTimer != null)
+        {
+            this.RestoreTimer.cancel();
+        }
+
         // effect on the ground
         this.RestoreFX1 = Prefabs.clone(Game.FX.HealGround, Root.GroundFX, new Vector3(this.Pos.x, this.Pos.y, 0));
         if (this.RestoreFX1 != null)
@@ -671,9 +679,8 @@ public class aiWarrior : aiUnit
             fx.follow(this.transform);
         }
 
-        // Both effects are removed after 2 seconds. A second restore within that window overwrites
-        // the fields, so only the newer effects are removed by the timer.
-        Clock.evt(this.removeRestoreFX, 2f);
+        // Both effects are removed after 2 seconds, or by the next restore.
+        this.RestoreTimer = Clock.evt(this.removeRestoreFX, 2f);
     }
 
     void removeRestoreFX()

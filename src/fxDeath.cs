@@ -111,12 +111,13 @@ public class fxDeath
 		aiMinion tar;
 
 		tar = randomTarget();
-		// With no target left, the extraPain calls that follow do nothing.
+		// With no target left, the extraPain calls that follow do nothing until a target shows up.
 		if(tar == null)
 		{
 			AllDead = true;
 			return;
 		}
+		AllDead = false;
 		TargetPos = tar.Pos;
 
 		// Make the effect

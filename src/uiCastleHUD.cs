@@ -46,9 +46,9 @@ public class uiCastleHUD : uiWidget {
 		Castle = Game.Castle;
 		HP = getText("HP/Txt");
 		Bar = getImage("HP/Bar");
-		this.update();
 		RedFlash = false;
 		stopFlashScale();
+		this.update();
 		Arrow = transform.Find("Arrow").GetComponent<uiWidget>();
 		Arrow.gameObject.SetActive(false);
 	}

@@ -16,6 +16,10 @@ public class uiCheat : uiWidget {
 	public static void hide() {
 	}
 	
+	void Start() {
+		init();
+	}
+
 	void init() {
 		TxtGold = getText("Gold");
 	}

@@ -11,9 +11,9 @@ public class uiDefeat : uiWidget {
 		uiDefeat v = Game.UI.activate(Game.UI.DEFEAT) as uiDefeat;
 		v.gameObject.SetActive(false);
 		Clock.evt(v.init, delay);
-		// The intro music starts 4 seconds after activation unless Retry has cleared IntroMusic by
-		// then.
-		Clock.evt(v.introMusic, 4);
+		// The intro music starts 4 seconds after activation, or with the screen when it comes
+		// later, unless Retry has cleared IntroMusic by then.
+		Clock.evt(v.introMusic, Mathf.Max(delay, 4));
 	}
 
 	private void init() {

@@ -21,8 +21,8 @@ public class uiTrace : uiWidget {
    }
 
    public static void log(string msg) {
-      // Instance is set only in Start, so calls before that widget starts have no target.
-      Instance._log(msg);
+      // Instance is set only in Start, so calls before that widget starts are dropped.
+      if (Instance != null) Instance._log(msg);
    }
 
    void _log(string msg) {

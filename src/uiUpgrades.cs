@@ -474,9 +474,8 @@ public class uiUpgrades : uiWidget {
 		else {
 			WizardMax3.SetActive(false);
 			WizardUpgrade3.text = Lang.fetchXXX("upgrade_to_Level", Data.Wizard3+1);
-			// The period is 1/frequency, so the percent is the change in time between attacks.
-			// With frequency 2 -> 2.5, before = 0.5 and after = 0.4, which gives "-20%", and the
-			// hard-coded "+" prefix shows it as "+-20%".
+			// wizardAttackFreq is the time between attacks, so 1/freq is the attack rate and the
+			// percent is its gain: 5 s -> 4.5 s gives "+11%".
 			float before = 1f/GameSetup.wizardAttackFreq(Data.Wizard3);
 			float after = 1f/GameSetup.wizardAttackFreq(Data.Wizard3+1);
 			WizardWhat3.text = "+"+Mathf.RoundToInt((100f*(after-before)/before))+"%";

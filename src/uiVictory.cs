@@ -19,9 +19,9 @@ public class uiVictory: uiWidget
 
 		Clock.evt(UI.init,delay);
 
-		// The intro music fires at a fixed 4 seconds regardless of delay; IntroMusic gates it, so
-		// pressing Next before then silences it.
-		Clock.evt(UI.introMusic, 4f);
+		// The intro music fires at 4 seconds, or with the panel when it comes later; IntroMusic
+		// gates it, so pressing Next before then silences it.
+		Clock.evt(UI.introMusic, Mathf.Max(delay, 4f));
 
 		UI.Bonus = bonus;
 	}

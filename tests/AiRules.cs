@@ -26,6 +26,41 @@ public class AiRules : Start
 		Prefabs.loadWarriors();
 	}
 
+	class Motions : aiUnit
+	{
+		public void Play(string motion, Handlers.Simple callback, float delay) { playMotion(motion, callback, delay); }
+	}
+
+	[Fact]
+	public void AMotionsCallbackFiresAfterItsOwnDelayCanChainAndNotOnceDestroyed()
+	{
+		Motions u = new GameObject("Unit").AddComponent<Motions>();
+		u.init();
+		string fired = "";
+		u.Play("Melee", () => fired += "Melee", 0.5f);
+		Run("wait 0.2");
+		u.Play("Shock", () => u.Play("Idle", () => fired += "Idle", 0.2f), 1f);
+		Run("wait 0.5");
+		Assert.Equal(("", "Shock"), (fired, u.GetComponent<Animator>().state));
+		Run("wait 1");
+		Assert.Equal(("Idle", "Idle"), (fired, u.GetComponent<Animator>().state));
+		u.Play("Cast", () => fired += "Cast", 0.2f);
+		u.destroy();
+		Run("wait 1");
+		Assert.Equal("Idle", fired);
+	}
+
+	[Fact]
+	public void DeathFromAboveStrikesEnemiesThatComeAfterAnEmptyBomb()
+	{
+		minion(0, -2);
+		Assert.True(new fxDeath().cast());
+		Run("wait 0.65");
+		aiMinion late = minion(0, -2);
+		Run("wait 0.5");
+		Assert.False(late.Alive);
+	}
+
 	[Fact]
 	public void MinionTargetsIgnoreTheFarLeftTheRangeEdgeAndTheKing()
 	{

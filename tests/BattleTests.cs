@@ -24,8 +24,14 @@ public class BattleTests : Start
 	/// </summary>
 	static string Tap(float x, float y)
 	{
+		Vector2 p = Pixel(x, y);
+		return string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", p.x, p.y);
+	}
+
+	static Vector2 Pixel(float x, float y)
+	{
 		Vector2 o = Game.Cam.uiPosToScene(new Vector2(0, 0)), u = Game.Cam.uiPosToScene(new Vector2(1, 1)) - o;
-		return string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", (x - o.x) / u.x, (y - o.y) / u.y);
+		return new Vector2((x - o.x) / u.x, (y - o.y) / u.y);
 	}
 
 	static int Count(string screen, string line)
@@ -54,7 +60,15 @@ public class BattleTests : Start
 	public void DeployingAWarrior()
 	{
 		Begin(8.5f);
-		string s = Run("press uiDeploy.btnDeploy1", Tap(1, -2.5f));
+		Run("press uiDeploy.btnDeploy1");
+		for (float x = 1; x < 2; x += 0.1f)
+		{
+			Input.PutTouch(Pixel(x, -2.5f));
+			Program.Wait(0.03f);
+		}
+		Input.Lift();
+		Assert.Equal(0, Count(Run("wait 0.03"), "aiHoplite"));
+		string s = Run(Tap(1, -2.5f));
 		Assert.Contains("aiHoplite Hoplite 1.0,-2.5 140/140", s);
 		Assert.Contains("MANA(Clone)/Mana/Txt: 150", s);
 		s = Run(Tap(1, -3));
@@ -111,7 +125,7 @@ public class BattleTests : Start
 		string s = Run("wait 2");
 		Assert.Contains("BATTLEDAY(Clone)/Day: Jour 2", s);
 		Assert.DoesNotContain("LANG", s);
-		Assert.Equal(4000, Game.API.Data.Gold);
+		Assert.Equal(4000 + 55 * 30, Game.API.Data.Gold);
 	}
 
 	[Fact]

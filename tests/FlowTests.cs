@@ -55,7 +55,7 @@ public class FlowTests : Start
 		string s = Run("wait 4.5");
 		Assert.Contains("VICTORY(Clone)/Header/Caption: Victory", s);
 		Assert.Contains("VICTORY(Clone)/Gold: 4,000", s);
-		Assert.Equal((2, 4100), (Saved().Day, Saved().Gold));
+		Assert.Equal((2, 100 + 4000 + 55 * 30), (Saved().Day, Saved().Gold));
 		Assert.Contains("BATTLEDAY(Clone)/Day: Day 2", Run("press uiVictory.btnNext", "wait 4.5"));
 	}
 
@@ -141,7 +141,7 @@ public class FlowTests : Start
 		Assert.DoesNotContain("BOSS", Run("wait 1"));
 		s = Run("wait 3.5");
 		Assert.Contains("FINALVICTORY(Clone)/Msg: You have defeated the evil hordes", s);
-		Assert.Equal((15, 150100), (Saved().Day, Saved().Gold));
+		Assert.Equal((15, 100 + 150000 + 2290), (Saved().Day, Saved().Gold));
 		Assert.Contains("BATTLEDAY(Clone)/Day: Final battle", Run("press uiFinalVictory.btnReplay", "wait 2"));
 		Run("press uiBeginBattle.btnBattle", "wait 8");
 		KillAll();
@@ -171,7 +171,7 @@ public class FlowTests : Start
 		s = Run("wait 4.5");
 		Assert.Contains("VICTORY(Clone)/Header/Caption: Victory", s);
 		Assert.DoesNotContain("DEFEAT", s);
-		Assert.Equal((2, 4100), (Saved().Day, Saved().Gold));
+		Assert.Equal((2, 100 + 4000 + 55 * 30), (Saved().Day, Saved().Gold));
 	}
 
 	[Fact]
@@ -218,6 +218,20 @@ public class FlowTests : Start
 		Assert.DoesNotContain("WARNING", s);
 		s = Run("press uiBeginBattle.btnBattle", "wait 8", "press uiRunes.useRune3");
 		Assert.Contains("WARNING(Clone)/Msg: Castle does not require", s);
+	}
+
+	[Fact]
+	public void AListenerRemovedDuringAFireIsSkippedAndTheOthersStillRun()
+	{
+		Launch(Player);
+		string fired = "";
+		EventListener first = null, second = null;
+		first = Events.register(Events.WARRIORKILLED, () => { fired += "1"; first.destroy(); });
+		Events.register(Events.WARRIORKILLED, () => { fired += "2"; second.destroy(); });
+		second = Events.register(Events.WARRIORKILLED, () => fired += "3");
+		Events.register(Events.WARRIORKILLED, () => fired += "4");
+		Events.fire(Events.WARRIORKILLED);
+		Assert.Equal("124", fired);
 	}
 
 	[Fact]

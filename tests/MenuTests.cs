@@ -195,6 +195,7 @@ public class MenuRules : Start
 			Assert.DoesNotContain("Upgrade to level", s);
 			Assert.DoesNotContain("/Buy/Cost", s);
 		}
+		Assert.Equal(0, GameSetup.warriorUpCost(6, 1));
 	}
 
 	[Fact]
