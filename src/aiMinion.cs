@@ -421,7 +421,7 @@ public class aiMinion : aiUnit {
 	/// Any damage sets Engaged, which lets the unit pick targets and cast even left of the normal
 	/// limits.
 	/// </summary>
-	protected void takeDamage( float damage ) {
+	protected virtual void takeDamage( float damage ) {
 		Engaged = true;
 		HP -= damage;
 		if ( HP <= 0f ) {

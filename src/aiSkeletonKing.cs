@@ -10,23 +10,11 @@ public class aiSkeletonKing : aiMinion {
 		uiBoss.activate( HP, TotalHP );
 	}
 
-	public override void takeMeleeDamage( float damage ) {
-		base.takeMeleeDamage( damage );
-		uiBoss.update( HP, TotalHP );
-	}
-
-	public override void takeMagicDamage( float damage ) {
-		base.takeMagicDamage( damage );
-		uiBoss.update( HP, TotalHP );
-	}
-
-	public override void takePoisonDamage( float damage ) {
-		base.takePoisonDamage( damage );
-		uiBoss.update( HP, TotalHP );
-	}
-
-	public override void shocked( float damage ) {
-		base.shocked( damage );
+	/// <summary>
+	/// Every kind of hit comes through here, so the boss bar follows each one.
+	/// </summary>
+	protected override void takeDamage( float damage ) {
+		base.takeDamage( damage );
 		uiBoss.update( HP, TotalHP );
 	}
 
