@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Drives one float from Val1 toward Val2 over Delay seconds through an easing formula; the name
-/// Delay here is the total duration.
+/// Drives one float from Val1 toward Val2 over Duration seconds through an easing formula.
 /// </summary>
 public class EaseMotion
 {
@@ -10,7 +9,7 @@ public class EaseMotion
 	protected Easing.EaseFormula Ease;
 
 	protected float CurrentTime;
-	protected float Delay;
+	protected float Duration;
 	protected float Val1,Val2;
 	protected float Delta;
 	protected float Val;
@@ -19,13 +18,13 @@ public class EaseMotion
 	public bool Active;
 
 
-	public EaseMotion(Easing.EaseCallback cb,Easing.EaseFormula ease,float val1,float val2,float delay,float edelta)
+	public EaseMotion(Easing.EaseCallback cb,Easing.EaseFormula ease,float val1,float val2,float duration,float edelta)
 	{
 		Callback 			= cb;
 		Ease				= ease;
 
 		CurrentTime			= 0.0f;
-		Delay				= delay;
+		Duration			= duration;
 		Val1				= val1;
 		Val2				= val2;
 		Val					= Val1;
@@ -49,14 +48,14 @@ public class EaseMotion
 	{
 		CurrentTime += Time.deltaTime;
 
-		if(CurrentTime >= Delay)
+		if(CurrentTime >= Duration)
 		{
-			CurrentTime = Delay;
+			CurrentTime = Duration;
 			Active = false;
 		}
 
 
-		Val = Ease(CurrentTime, Val1, Delta, Delay);
+		Val = Ease(CurrentTime, Val1, Delta, Duration);
 
 		// Check for overshooting the min/max values
 		if(eDelta > 0.0f && Val > (Val2 + eDelta))

@@ -86,21 +86,20 @@ public class GameCam : UnityEngine.MonoBehaviour
     public void incoming( float time )
     {
         Speed = DefaultSpeed;
-        aiMinion e = ai.Minions.leftmostMinion();
-        Target = e.transform;
+        Target = ai.Minions.leftmostMinion().transform;
 
         float dx = ( Target.position.x + TargetOffsetX ) - Pos.x;
-        // Time to pan left to the minion. From x 0.74 to a minion at -30, dx is -23.74 and t0 is
+        // Time to pan left to the minion. From x 0.74 to a minion at -30, dx is -23.74 and panTime is
         // about 4 s.
-        float t0 = ( -dx / Speed );
+        float panTime = ( -dx / Speed );
 
-        float tnew = t0 + 2;
+        float backTime = panTime + 2;
 
         // Holds 2 s on the wave, then hands the remaining time to backToDefaultTarget as timeleft.
         Clock.evt(
             backToDefaultTarget,
-            tnew,
-            time - tnew,
+            backTime,
+            time - backTime,
             false
         );
     }

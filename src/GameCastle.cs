@@ -93,10 +93,10 @@ public class GameCastle : UnityEngine.MonoBehaviour
     void resetStage()
     {
         string stage = "1";
-        float hp = HP / TotalHP;
-        if ( hp <= 0.7f ) stage = "2";
-        if ( hp <= 0.4f ) stage = "3";
-        if ( hp <= 0.0f ) stage = "4";
+        float ratio = HP / TotalHP;
+        if ( ratio <= 0.7f ) stage = "2";
+        if ( ratio <= 0.4f ) stage = "3";
+        if ( ratio <= 0.0f ) stage = "4";
 
         string path = "Castle/L" + Level + "D" + stage;
         if ( path == CurrentPath ) return;

@@ -4,7 +4,7 @@
 /// </summary>
 public class GameFX
 {
-    // The strings contain the prefab path to load with resources.load
+    // The strings contain the prefab path to load with Resources.Load
     public string WizardImpact;
     public string Deploy;
     public string CastleExplosion;

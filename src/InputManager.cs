@@ -83,22 +83,22 @@ public class InputManager
 			MousePos = Input.mousePosition;
 		}
 
-		bool ievt = Input.GetMouseButton(0) && UseMouse;
-		bool tevt = Input.touchCount > 0;
+		bool mouseHeld = Input.GetMouseButton(0) && UseMouse;
+		bool touching = Input.touchCount > 0;
 
-		if(tevt)
+		if(touching)
 			InputPos = Input.GetTouch(0).position;
 		else if(UseMouse)
 			InputPos = new Vector2(MousePos.x,MousePos.y);
 
 
-		Vector2 vec;
+		Vector2 dragDelta;
 		Touch touch;
 
 		if(InputDown)
 		{
 			// If it's still down we don't care
-			if(tevt || ievt)
+			if(touching || mouseHeld)
 			{
 				// Set the down counter
 				TimeDown += Time.deltaTime;
@@ -123,7 +123,7 @@ public class InputManager
 		else
 		{
 			// Else check to see if it is now going down
-			if(tevt || ievt)
+			if(touching || mouseHeld)
 			{
 				InputDown = true;
 				TimeDown = 0.0f;
@@ -142,19 +142,19 @@ public class InputManager
 		if(TimeDown >= TimeForScroll)
 		{
 
-			if(Input.touchCount == 1 || ievt)
+			if(Input.touchCount == 1 || mouseHeld)
 			{
-				vec = new Vector2(0.0f,0.0f);
+				dragDelta = new Vector2(0.0f,0.0f);
 
-				if(!ievt)
+				if(!mouseHeld)
 				{
 					touch = Input.GetTouch(0);
 					// The first frame of a touch drag has no previous sample, so its delta stays
 					// zero.
 					if(ScrollCount > 0)
 					{
-						vec.x = touch.position.x - ScrollLoc.x;
-						vec.y = touch.position.y - ScrollLoc.y;
+						dragDelta.x = touch.position.x - ScrollLoc.x;
+						dragDelta.y = touch.position.y - ScrollLoc.y;
 					}
 
 					// Get ready for next time
@@ -165,13 +165,13 @@ public class InputManager
 				}
 				else
 				{
-					vec.x = MouseDelta.x;
-					vec.y = MouseDelta.y;
+					dragDelta.x = MouseDelta.x;
+					dragDelta.y = MouseDelta.y;
 				}
 
 
 				// Fire a hold if it's been down long enough without moving
-				if(!DownMoved && !HoldFired && vec.magnitude < 10.0f && TimeDown >= TimeForHold)
+				if(!DownMoved && !HoldFired && dragDelta.magnitude < 10.0f && TimeDown >= TimeForHold)
 				{
 					HoldFired = true;
 					if(HoldCallback != null)
@@ -179,12 +179,12 @@ public class InputManager
 				}
 
 
-				if(vec.magnitude > 0.0f)
+				if(dragDelta.magnitude > 0.0f)
 				{
 					DownMoved = true;
 
 					if(MoveCallback != null)
-						MoveCallback(vec,screenToGUI(InputPos));
+						MoveCallback(dragDelta,screenToGUI(InputPos));
 				}
 
 			}

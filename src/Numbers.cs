@@ -15,8 +15,8 @@ public class Numbers
 	public static string format(float val)
 	{
 		string str = string.Empty;
-		string zstr;
-		string zzstr;
+		string group;
+		string units;
 		val = Mathf.Round(val);
 
 		// Find out how many Millions we have
@@ -24,8 +24,8 @@ public class Numbers
 		millions = Mathf.Floor(millions);
 		if(millions > 0.0f)
 		{
-			zstr = millions.ToString() + ",";
-			str += zstr;
+			group = millions.ToString() + ",";
+			str += group;
 			val -= (millions * 1000000.0f);
 		}
 
@@ -34,28 +34,28 @@ public class Numbers
 		thousands = Mathf.Floor(thousands);
 		if(thousands > 0.0f || millions > 0.0f)
 		{
-			zstr = thousands.ToString() + ",";
+			group = thousands.ToString() + ",";
 			if(str.Length > 0)
 			{
-				if(zstr.Length == 2)
-					zstr = "00" + zstr;
-				if(zstr.Length == 3)
-					zstr = "0" + zstr;
+				if(group.Length == 2)
+					group = "00" + group;
+				if(group.Length == 3)
+					group = "0" + group;
 			}
-			str += zstr;
+			str += group;
 			val -= (thousands * 1000.0f);
 		}
 
 		// Show the remaining val
-		zzstr = string.Empty + Mathf.Round(val);
+		units = string.Empty + Mathf.Round(val);
 		if(str.Length > 0)
 		{
-			if(zzstr.Length == 1)
-				zzstr = "00" + zzstr;
-			if(zzstr.Length == 2)
-				zzstr = "0" + zzstr;
+			if(units.Length == 1)
+				units = "00" + units;
+			if(units.Length == 2)
+				units = "0" + units;
 		}
-		str += zzstr;
+		str += units;
 
 		return(str);
 

@@ -93,7 +93,7 @@ public class VideoTrailer : MonoBehaviour {
 		Clock.evt( part1_select_warrior, 9f );
 		Clock.evt( part1_summon1, 10f );
 		Clock.evt( part1_summon2, 11f );
-		Clock.evt( part1_newxwave, 18f );
+		Clock.evt( part1_newWave, 18f );
 		Clock.evt( uiShade.fadeIn, 22f );
 		// part2 starts 1 s after the shade fades in at 22 s, so the reset of units happens while
 		// the screen is covered.
@@ -126,7 +126,7 @@ public class VideoTrailer : MonoBehaviour {
 		ai.Warriors.deploy( Game.Warriors.HOPLITE, pos );
 		Game.FX.activate( Game.FX.Deploy, pos.x, pos.y-.1f );
 	}
-	void part1_newxwave() {
+	void part1_newWave() {
 		Juke.Box.warHorn();
 		ai.Minions.spawnKing( Game.Minions.CHAMPION, 4, 6 );
 		ai.Minions.spawnKing( Game.Minions.BALLISTA, 1, 8 );

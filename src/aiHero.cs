@@ -38,9 +38,9 @@ public class aiHero: aiWarrior
 	protected override float castSpell()
 	{
 		// Check if the heroic smash is feasible
-		aiMinion mostPowerful = ai.Minions.nearestUnitInRange(Pos.x,Pos.y, 2.25f);
+		aiMinion nearest = ai.Minions.nearestUnitInRange(Pos.x,Pos.y, 2.25f);
 		// Returning 0 signals that no spell was cast, so no cooldown follows.
-		if(mostPowerful == null) return 0;
+		if(nearest == null) return 0;
 
 		// Invoke
 		playMotion("Cast", aIdle, 0.917f);

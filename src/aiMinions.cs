@@ -83,9 +83,9 @@ public class aiMinions
     {
         Vector3 pos;
 
-        // The value returned is the Index of the last unit spawned, not the first. It stays 1 when
+        // The value returned is the Index of the last unit spawned. It stays 1 when
         // every clone fails or qty is 0.
-        int first_id = 1;
+        int lastIndex = 1;
 
         for (int x = 0; x < qty; x++)
         {
@@ -101,10 +101,10 @@ public class aiMinions
                 aiMinion minion = go.GetComponent<aiMinion>();
                 minion.init();
                 this.Units.Add(minion);
-                first_id = minion.Index;
+                lastIndex = minion.Index;
             }
         }
-        return first_id;
+        return lastIndex;
     }
 
     /// <summary>
@@ -321,7 +321,7 @@ public class aiMinions
     /// </summary>
     public aiMinion unitWithLowestHealth(int exclude_index)
     {
-        float hp = 1f;
+        float lowest = 1f;
         aiMinion wanted = null;
 
         foreach (aiMinion m in this.Units)
@@ -330,11 +330,11 @@ public class aiMinions
             {
                 if (m.Index != exclude_index)
                 {
-                    float d = m.HP / m.TotalHP;
-                    if (d < hp)
+                    float ratio = m.HP / m.TotalHP;
+                    if (ratio < lowest)
                     {
                         wanted = m;
-                        hp = d;
+                        lowest = ratio;
                     }
                 }
             }

@@ -111,12 +111,12 @@ public class aiPriestress: aiWarrior
 		// Output grows with more healers but shrinks per healer: 2 healers give 1.6/2 = 0.8 each,
 		// 3 give 1.8/3 = 0.6 each.
 		int priestresses = ai.Warriors.healersInBattle();
-		float ratio = 1;
+		float output = 1;
 		if(priestresses > 1)
-			ratio = 1.4f + (priestresses-1)*0.2f;
+			output = 1.4f + (priestresses-1)*0.2f;
 
 		// This assumes at least one healer, counting this one; with zero the result is not a
 		// number.
-		return ratio / priestresses;
+		return output / priestresses;
 	}
 }

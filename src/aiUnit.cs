@@ -91,12 +91,12 @@ public class aiUnit : MonoBehaviour
             return false;
         }
 
-        bool value = false;
+        bool changed = false;
         if (motion != this.CurrentMotion)
         {
             this.Rig.Play(motion, 0, 0f);
             this.CurrentMotion = motion;
-            value = true;
+            changed = true;
         }
 
         // Any pending callback from an earlier motion is dropped here, with its timer, so only the
@@ -113,7 +113,7 @@ public class aiUnit : MonoBehaviour
             this.mTimer = Clock.evt(this.fireCallback, delay);
         }
 
-        return value;
+        return changed;
     }
 
     protected void playMotionAt(string motion, float attime)

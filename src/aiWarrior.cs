@@ -76,20 +76,20 @@ public class aiWarrior : aiUnit
 
         // compute stats
 
-        int qty = Game.API.Data.Warrior[this.Index];
+        int level = Game.API.Data.Warrior[this.Index];
 
-        this.TotalHP = GameSetup.warriorHP(this.Index, qty);
+        this.TotalHP = GameSetup.warriorHP(this.Index, level);
         this.HP = this.TotalHP;
-        this.AttackMelee = GameSetup.warriorMeleeDamage(this.Index, qty);
-        this.AttackMagic = GameSetup.warriorMagicDamage(this.Index, qty);
-        this.ArmorMelee = 0.01f * GameSetup.warriorMeleeArmor(this.Index, qty);
-        this.ArmorMagic = 0.01f * GameSetup.warriorMagicArmor(this.Index, qty);
+        this.AttackMelee = GameSetup.warriorMeleeDamage(this.Index, level);
+        this.AttackMagic = GameSetup.warriorMagicDamage(this.Index, level);
+        this.ArmorMelee = 0.01f * GameSetup.warriorMeleeArmor(this.Index, level);
+        this.ArmorMagic = 0.01f * GameSetup.warriorMagicArmor(this.Index, level);
         this.AttackRange = GameSetup.warriorAttackRange(this.Index);
         this.AttackFreq = GameSetup.warriorAttackFreq(this.Index);
         this.CastFreq = GameSetup.warriorCastFreq(this.Index);
         this.Speed = GameSetup.warriorSpeed(this.Index);
 
-        this.CastValue = GameSetup.warriorCast(this.Index, qty);
+        this.CastValue = GameSetup.warriorCast(this.Index, level);
 
         // default motion/time
 

@@ -157,7 +157,7 @@ public class aiWarriors
     {
         aiWarrior wanted = null;
 
-        float dx, dy, dz;
+        float dx, dy, dist2;
 
         float min = 999999f;
         foreach (aiWarrior Unit in this.Units)
@@ -171,11 +171,11 @@ public class aiWarriors
                 {
                     dx = p.x - px;
                     dy = p.y - py;
-                    dz = dx * dx + dy * dy;
-                    if (dz < min)
+                    dist2 = dx * dx + dy * dy;
+                    if (dist2 < min)
                     {
                         wanted = Unit;
-                        min = dz;
+                        min = dist2;
                     }
                 }
             }
@@ -186,7 +186,7 @@ public class aiWarriors
 
     public aiWarrior nearestUnit(float px, float py)
     {
-        float dx, dy, dz;
+        float dx, dy, dist2;
 
         float min = 999999f;
         aiWarrior wanted = null;
@@ -197,12 +197,12 @@ public class aiWarriors
                 dx = Unit.Pos.x - px;
                 dy = Unit.Pos.y - py;
 
-                dz = dx * dx + dy * dy;
+                dist2 = dx * dx + dy * dy;
 
-                if (dz < min)
+                if (dist2 < min)
                 {
                     wanted = Unit;
-                    min = dz;
+                    min = dist2;
                 }
             }
         }
@@ -212,7 +212,7 @@ public class aiWarriors
 
     public aiWarrior nearestUnitInRange(float px, float py, float range)
     {
-        float dx, dy, dz;
+        float dx, dy, dist2;
         float min = 999999f;
 
         float range2 = range * range;
@@ -225,12 +225,12 @@ public class aiWarriors
                 dx = Unit.Pos.x - px;
                 dy = Unit.Pos.y - py;
 
-                dz = dx * dx + dy * dy;
+                dist2 = dx * dx + dy * dy;
 
-                if (dz < min && dz <= range2)
+                if (dist2 < min && dist2 <= range2)
                 {
                     wanted = Unit;
-                    min = dz;
+                    min = dist2;
                 }
             }
         }
@@ -240,7 +240,7 @@ public class aiWarriors
 
     public aiWarrior unitWithLowestHealth(aiWarrior exclude)
     {
-        float hp = 1f;
+        float lowest = 1f;
         aiWarrior wanted = null;
 
         foreach (aiWarrior Unit in this.Units)
@@ -251,11 +251,11 @@ public class aiWarriors
                 // exclude must not be null. Unhurt warriors are never returned.
                 if (Unit.Index != exclude.Index)
                 {
-                    float d = Unit.HP / Unit.TotalHP;
-                    if (d < hp)
+                    float ratio = Unit.HP / Unit.TotalHP;
+                    if (ratio < lowest)
                     {
                         wanted = Unit;
-                        hp = d;
+                        lowest = ratio;
                     }
                 }
             }

@@ -41,9 +41,9 @@ public class fxApocalypse:fxSpell
 		Damage = GameSetup.spellDamage(Index);
 
 		// How many loops?
-		float time = GameSetup.spellDuration(Index);
+		float duration = GameSetup.spellDuration(Index);
 		// One strike per half second, e.g. 3 s gives 6 strikes at 0.1, 0.6 up to 2.6 s.
-		total = Mathf.CeilToInt(time * 2.0f);
+		total = Mathf.CeilToInt(duration * 2.0f);
 		StrikeIndex = 0;
 
 		// Strikes are scheduled before Targets is built; this is fine because the first fires no

@@ -58,8 +58,8 @@ public class fxPoison : fxSpell
         Clock.evt( groundEnd, t0 + 1 + Duration, true );
 
         // Two ticks per second, rounded up, so Duration 2.2 gives 5 ticks.
-        int iteration = UnityEngine.Mathf.CeilToInt( Duration * 2 );
-        for ( int i = 0 ; i < iteration ; ++i )
+        int tickCount = UnityEngine.Mathf.CeilToInt( Duration * 2 );
+        for ( int i = 0 ; i < tickCount ; ++i )
         {
             Clock.evt( pain, t0 + 1 + i * 0.5f, i, false );
         }

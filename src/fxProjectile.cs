@@ -39,8 +39,8 @@ public class fxProjectile : UnityEngine.MonoBehaviour
 
     void updateAngle( UnityEngine.Vector3 p1, UnityEngine.Vector3 p2 )
     {
-        float an = UnityEngine.Mathf.Atan2( p2.y - p1.y, p2.x - p1.x ) * UnityEngine.Mathf.Rad2Deg;
-        transform.localEulerAngles = new UnityEngine.Vector3( 0, 0, an );
+        float angle = UnityEngine.Mathf.Atan2( p2.y - p1.y, p2.x - p1.x ) * UnityEngine.Mathf.Rad2Deg;
+        transform.localEulerAngles = new UnityEngine.Vector3( 0, 0, angle );
     }
 
 

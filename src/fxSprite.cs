@@ -11,7 +11,7 @@ public class fxSprite : UnityEngine.MonoBehaviour
     int LoopEnd;
 
     UnityEngine.Transform Target;
-    UnityEngine.Vector3 TargetD;
+    UnityEngine.Vector3 TargetOffset;
 
     [UnityEngine.HideInInspector]
     public bool Destroyed;
@@ -27,7 +27,7 @@ public class fxSprite : UnityEngine.MonoBehaviour
 
     void Update()
     {
-        if ( Target != null ) transform.position = Target.position + TargetD;
+        if ( Target != null ) transform.position = Target.position + TargetOffset;
 
         if ( Sprites.Length == 0 ) return;
 
@@ -63,7 +63,7 @@ public class fxSprite : UnityEngine.MonoBehaviour
 
         Target = target;
         // Keeps the offset at call time, so the sprite holds its place relative to the target.
-        TargetD = transform.position - target.position;
+        TargetOffset = transform.position - target.position;
     }
 
 

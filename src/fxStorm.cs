@@ -44,25 +44,25 @@ public class fxStorm : fxSpell
         Damage = GameSetup.spellDamage( Index, -1 );
         float duration = GameSetup.spellDuration( Index, -1 );
         // Two rays per second from 0.1 s. Duration 2 gives rays at 0.1, 0.6, 1.1 and 1.6 s.
-        int iteration = UnityEngine.Mathf.CeilToInt( duration * 2 );
+        int rayCount = UnityEngine.Mathf.CeilToInt( duration * 2 );
         RayIndex = 0;
 
-        for ( int i = 0 ; i < iteration ; ++i )
+        for ( int i = 0 ; i < rayCount ; ++i )
         {
             Clock.evt( oneRay, 0.1f + i * 0.5f, false );
         }
 
         // The first ray goes to the unit nearest the cast point. The others pick at random.
-        aiMinion su = ai.Minions.nearestUnit( pos.x, pos.y, -8.0f );
+        aiMinion nearest = ai.Minions.nearestUnit( pos.x, pos.y, -8.0f );
         Targets = new List<aiMinion>();
-        Targets.Add( su );
+        Targets.Add( nearest );
 
         // Targets are chosen now, and each ray strikes the minion's position at the moment it
         // fires.
-        List<aiMinion> es = ai.Minions.unitsInSight( -10.0f );
-        for ( int i = 1 ; i < iteration ; ++i )
+        List<aiMinion> enemies = ai.Minions.unitsInSight( -10.0f );
+        for ( int i = 1 ; i < rayCount ; ++i )
         {
-            if ( es.Count == 0 )
+            if ( enemies.Count == 0 )
             {
                 // With no units in sight, this ray strikes a random spot and deals no damage.
                 Targets.Add( null );
@@ -70,8 +70,8 @@ public class fxStorm : fxSpell
             else
             {
                 // The upper bound Count - 0.1 keeps the floored index within 0..Count-1.
-                int x = UnityEngine.Mathf.FloorToInt( UnityEngine.Random.Range( 0.0f, es.Count - 0.1f ) );
-                Targets.Add( es[x] );
+                int pick = UnityEngine.Mathf.FloorToInt( UnityEngine.Random.Range( 0.0f, enemies.Count - 0.1f ) );
+                Targets.Add( enemies[pick] );
             }
         }
 

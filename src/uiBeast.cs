@@ -28,8 +28,8 @@ public class uiBeast : uiWidget {
 	/// valid index into Minions.
 	/// </summary>
 	public static void activate (List<int> indices, Handlers.Simple outhandler) {
-		uiBeast eb = Game.UI.activate(Game.UI.BEAST) as uiBeast;
-		eb.init(indices, outhandler);
+		uiBeast UI = Game.UI.activate(Game.UI.BEAST) as uiBeast;
+		UI.init(indices, outhandler);
 	}
 
 	private void init (List<int> indices, Handlers.Simple outhandler) {

@@ -21,8 +21,8 @@ public class uiBeastPedia : uiWidget {
 	Handlers.Simple OutHandler;
 
 	public static void activate (Handlers.Simple outhandler) {
-		uiBeastPedia eb = Game.UI.activate(Game.UI.BEASTPEDIA) as uiBeastPedia;
-		eb.init(outhandler);
+		uiBeastPedia UI = Game.UI.activate(Game.UI.BEASTPEDIA) as uiBeastPedia;
+		UI.init(outhandler);
 	}
 
 	private void init (Handlers.Simple outhandler) {

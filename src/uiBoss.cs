@@ -62,8 +62,8 @@ public class uiBoss : uiWidget {
 	public static void update (float hp, float totalhp) {
 		if (Instance == null) return;
 		Instance.HP.text = hp + " / " + totalhp;
-		float f = hp / totalhp;
-		Instance.Bar.transform.localScale = new Vector3(f, 1, 1);
+		float ratio = hp / totalhp;
+		Instance.Bar.transform.localScale = new Vector3(ratio, 1, 1);
 	}
 
 	/// <summary>

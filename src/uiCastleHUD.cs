@@ -56,22 +56,22 @@ public class uiCastleHUD : uiWidget {
 	public void update() {
 		// Above 0.5 the bar uses Fill1, from 0.25 to 0.5 Fill2, and below 0.25 Fill3 with a pulse.
 		// RedFlash keeps the pulse from restarting on each update.
-		float f = Castle.HP / Castle.TotalHP;
-		if (f < 0.25f) {
+		float ratio = Castle.HP / Castle.TotalHP;
+		if (ratio < 0.25f) {
 			Bar.sprite = Fill3;
 			if (!RedFlash) {
 				RedFlash = true;
 				flashScale(0.05f, 0.2f);
 			}
 		} else {
-			if (f > 0.5f) Bar.sprite = Fill1; else Bar.sprite = Fill2;
+			if (ratio > 0.5f) Bar.sprite = Fill1; else Bar.sprite = Fill2;
 			if (RedFlash) {
 				RedFlash = false;
 				stopFlashScale();
 			}
 		}
 		HP.text = Castle.HP + " / " + Castle.TotalHP;
-		Bar.transform.localScale = new Vector3(f, 1, 1);
+		Bar.transform.localScale = new Vector3(ratio, 1, 1);
 	}
 
 	public void showArrow() {

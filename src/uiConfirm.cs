@@ -9,8 +9,8 @@ public class uiConfirm : uiWidget {
 	Handlers.Bool OutHandler;
 
 	public static void activate (Handlers.Bool outhandler, string msg1, string msg2) {
-		uiConfirm eb = Game.UI.activate(Game.UI.CONFIRM) as uiConfirm;
-		eb.init(outhandler, msg1, msg2);
+		uiConfirm UI = Game.UI.activate(Game.UI.CONFIRM) as uiConfirm;
+		UI.init(outhandler, msg1, msg2);
 	}
 
 	private void init (Handlers.Bool outhandler, string msg1, string msg2) {

@@ -8,8 +8,8 @@ public class uiCross : uiWidget {
 
 	static uiCross Instance;
     UnityEngine.UI.Image Icon;
-    WWW Req1;
-    WWW Req2;
+    WWW IconRequest;
+    WWW BannerRequest;
     public Sprite Sprite1;
     bool Loaded;
     bool Disabled;
@@ -36,8 +36,8 @@ public class uiCross : uiWidget {
             return;
         }
         
-        Req1 = new WWW("https://promo-api.example/" + Game.API.CP1 + "/" + Game.API.CP2);
-        Req2 = new WWW("https://promo-api.example/" + Game.API.CP1 + "/" + Game.API.CP3);
+        IconRequest = new WWW("https://promo-api.example/" + Game.API.CP1 + "/" + Game.API.CP2);
+        BannerRequest = new WWW("https://promo-api.example/" + Game.API.CP1 + "/" + Game.API.CP3);
         initWidget();
         Active = false;
         // Starts off screen at x=300, which is where show() slides it in from.
@@ -74,12 +74,12 @@ public class uiCross : uiWidget {
     public void Update() {
         // Polls every frame until both requests finish, then builds the sprites once. Banner is
         // static so that uiCrossBanner can read it.
-        if (!Loaded && !Disabled && Req1.isDone && Req2.isDone) {
+        if (!Loaded && !Disabled && IconRequest.isDone && BannerRequest.isDone) {
             Loaded = true;
-            var r = new Rect(0, 0, Req1.texture.width, Req1.texture.height);
-            Sprite1 = Sprite.Create(Req1.texture, r, new Vector2(0.0f, 0.0f), 100);
-            var r2 = new Rect(0, 0, Req2.texture.width, Req2.texture.height);
-            Banner = Sprite.Create(Req2.texture, r2, new Vector2(0.0f, 0.0f), 100);
+            var r = new Rect(0, 0, IconRequest.texture.width, IconRequest.texture.height);
+            Sprite1 = Sprite.Create(IconRequest.texture, r, new Vector2(0.0f, 0.0f), 100);
+            var r2 = new Rect(0, 0, BannerRequest.texture.width, BannerRequest.texture.height);
+            Banner = Sprite.Create(BannerRequest.texture, r2, new Vector2(0.0f, 0.0f), 100);
             Icon.sprite = Sprite1;
             Icon.SetNativeSize();
         }

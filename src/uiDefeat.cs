@@ -8,12 +8,12 @@ public class uiDefeat : uiWidget {
 	bool IntroMusic;
 
 	public static void activate (float delay) {
-		uiDefeat v = Game.UI.activate(Game.UI.DEFEAT) as uiDefeat;
-		v.gameObject.SetActive(false);
-		Clock.evt(v.init, delay);
+		uiDefeat UI = Game.UI.activate(Game.UI.DEFEAT) as uiDefeat;
+		UI.gameObject.SetActive(false);
+		Clock.evt(UI.init, delay);
 		// The intro music starts 4 seconds after activation, or with the screen when it comes
 		// later, unless Retry has cleared IntroMusic by then.
-		Clock.evt(v.introMusic, Mathf.Max(delay, 4));
+		Clock.evt(UI.introMusic, Mathf.Max(delay, 4));
 	}
 
 	private void init() {

@@ -17,8 +17,8 @@ public class uiDeploy : uiWidget {
     int Selected;
     Vector3 ScaleNormal;
     Vector3 ScaleSelected;
-    Color Color1;
-    Color Color2;
+    Color ColorEnough;
+    Color ColorShort;
     uiWidget Arrow;
 
     public static void boot() {
@@ -43,8 +43,8 @@ public class uiDeploy : uiWidget {
     void init() {
         ScaleNormal = new Vector3(0.8f, 0.8f, 0.8f);
         ScaleSelected = new Vector3(1, 1, 1);
-        Color1 = new Color(1, 1, 1, 1);
-        Color2 = new Color(1, 0, 0, 1);
+        ColorEnough = new Color(1, 1, 1, 1);
+        ColorShort = new Color(1, 0, 0, 1);
 
         Btns = new Transform[6];
         Frames = new Image[6];
@@ -86,7 +86,7 @@ public class uiDeploy : uiWidget {
     /// </summary>
     public void resetMana() {
         for (int i = 1; i <= 5; i++) {
-            TxtCost[i].color = GameSetup.warriorManaCost(i) > XUI.Mana.Mana ? Color2 : Color1;
+            TxtCost[i].color = GameSetup.warriorManaCost(i) > XUI.Mana.Mana ? ColorShort : ColorEnough;
         }
     }
 

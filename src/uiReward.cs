@@ -63,8 +63,8 @@ public class uiReward : uiWidget {
         hide();
         Game.API.logEvtWatchAd();
         Callback = callback;
-        var game = Game.API.adProvider();
-        if (game == "unity") {
+        var provider = Game.API.adProvider();
+        if (provider == "unity") {
             playUnityAd();
         } else {
             playUnityAd();

@@ -7,9 +7,9 @@ public class uiRunes : uiWidget {
     GameObject Rune1;
     GameObject Rune2;
     GameObject Rune3;
-    uiSprite Comsume1;
-    uiSprite Comsume2;
-    uiSprite Comsume3;
+    uiSprite Consume1;
+    uiSprite Consume2;
+    uiSprite Consume3;
     uiWidget Arrow;
 
     public static void boot() {
@@ -34,12 +34,12 @@ public class uiRunes : uiWidget {
         Rune1 = getObj("Rune1");
         Rune2 = getObj("Rune2");
         Rune3 = getObj("Rune3");
-        Comsume1 = transform.Find("Comsume1").GetComponent<uiSprite>();
-        Comsume2 = transform.Find("Comsume2").GetComponent<uiSprite>();
-        Comsume3 = transform.Find("Comsume3").GetComponent<uiSprite>();
-        Comsume1.gameObject.SetActive(false);
-        Comsume2.gameObject.SetActive(false);
-        Comsume3.gameObject.SetActive(false);
+        Consume1 = transform.Find("Comsume1").GetComponent<uiSprite>();
+        Consume2 = transform.Find("Comsume2").GetComponent<uiSprite>();
+        Consume3 = transform.Find("Comsume3").GetComponent<uiSprite>();
+        Consume1.gameObject.SetActive(false);
+        Consume2.gameObject.SetActive(false);
+        Consume3.gameObject.SetActive(false);
         Arrow = transform.Find("Arrow").GetComponent<uiWidget>();
         Arrow.gameObject.SetActive(false);
     }
@@ -59,7 +59,7 @@ public class uiRunes : uiWidget {
     public void useRune1() {
         if (Battle.Field.castRune1()) {
             Rune1.SetActive(false);
-            Comsume1.play();
+            Consume1.play();
             if (!Game.API.Data.Premium) {
                 Game.API.Data.Runes[1]--;
                 Game.API.save();
@@ -70,7 +70,7 @@ public class uiRunes : uiWidget {
     public void useRune2() {
         if (Battle.Field.castRune2()) {
             Rune2.SetActive(false);
-            Comsume2.play();
+            Consume2.play();
             if (!Game.API.Data.Premium) {
                 Game.API.Data.Runes[2]--;
                 Game.API.save();
@@ -81,7 +81,7 @@ public class uiRunes : uiWidget {
     public void useRune3() {
         if (Battle.Field.castRune3()) {
             Rune3.SetActive(false);
-            Comsume3.play();
+            Consume3.play();
             if (!Game.API.Data.Premium) {
                 Game.API.Data.Runes[3]--;
                 Game.API.save();

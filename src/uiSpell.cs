@@ -33,13 +33,13 @@ public class uiSpell : uiWidget {
         // gives.
         int lev = level;
         if (lev < 1) lev = 1;
-        var sp1 = GameSetup.spellManaCost(index);
-        getText("Stats/Stat1").text = "" + sp1;
-        var sp2 = GameSetup.spellDamage(index, lev);
-        getText("Stats/Stat2").text = "" + sp2;
+        var manaCost = GameSetup.spellManaCost(index);
+        getText("Stats/Stat1").text = "" + manaCost;
+        var damage = GameSetup.spellDamage(index, lev);
+        getText("Stats/Stat2").text = "" + damage;
         // Strike count is duration times strikes per second, e.g. 3 s at 2 per second shows 6.
-        var sp3 = GameSetup.spellDuration(index, lev) * GameSetup.spellStrikesPerSec(index);
-        getText("Stats/Stat3").text = "" + sp3;
+        var strikes = GameSetup.spellDuration(index, lev) * GameSetup.spellStrikesPerSec(index);
+        getText("Stats/Stat3").text = "" + strikes;
 
         getText("Stats/Label1").text = Lang.fetch("magic_cost");
         getText("Stats/Label2").text = Lang.fetch("damage_strike");
@@ -47,12 +47,12 @@ public class uiSpell : uiWidget {
         // The upgrade preview shows only for unlocked spells below max level; a zero or negative
         // gain leaves the text empty.
         if (level > 0 && level < GameSetup.SpellMaxLevel) {
-            var sp4 = GameSetup.spellDamage(index, level + 1);
-            var diff1 = sp4 - sp2;
-            getText("Upgrade/Up2").text = diff1 > 0 ? "+" + diff1 : string.Empty;
-            var sp5 = GameSetup.spellDuration(index, level + 1) * GameSetup.spellStrikesPerSec(index);
-            var diff2 = sp5 - sp3;
-            getText("Upgrade/Up3").text = diff2 > 0 ? "+" + diff2 : string.Empty;
+            var nextDamage = GameSetup.spellDamage(index, level + 1);
+            var damageGain = nextDamage - damage;
+            getText("Upgrade/Up2").text = damageGain > 0 ? "+" + damageGain : string.Empty;
+            var nextStrikes = GameSetup.spellDuration(index, level + 1) * GameSetup.spellStrikesPerSec(index);
+            var strikesGain = nextStrikes - strikes;
+            getText("Upgrade/Up3").text = strikesGain > 0 ? "+" + strikesGain : string.Empty;
             getText("Upgrade/Level").text = Lang.fetchXXX("level", level + 1);
         } else {
             getObj("Upgrade").SetActive(false);

@@ -20,8 +20,8 @@ public class uiSpells : uiWidget {
     private Vector3 ScaleNormal;
     private Vector3 ScaleSelected;
     private Text[] TxtCost;
-    private Color Color1;
-    private Color Color2;
+    private Color ColorEnough;
+    private Color ColorShort;
     uiWidget Arrow1;
     uiWidget Arrow2;
 
@@ -101,8 +101,8 @@ public class uiSpells : uiWidget {
         TxtCost[3].text = "" + GameSetup.spellManaCost(3);
         TxtCost[4].text = "" + GameSetup.spellManaCost(4);
 
-        Color1 = new Color(1, 1, 1, 1);
-        Color2 = new Color(1, 0, 0, 1);
+        ColorEnough = new Color(1, 1, 1, 1);
+        ColorShort = new Color(1, 0, 0, 1);
 
         Arrow1 = transform.Find("Arrow1").GetComponent<uiWidget>();
         Arrow1.gameObject.SetActive(false);
@@ -152,8 +152,8 @@ public class uiSpells : uiWidget {
     /// </summary>
     public void resetMana() {
         for (int i = 0; i <= 4; i++) {
-            if (GameSetup.spellManaCost(i) > XUI.Mana.Mana) TxtCost[i].color = Color2;
-            else TxtCost[i].color = Color1;
+            if (GameSetup.spellManaCost(i) > XUI.Mana.Mana) TxtCost[i].color = ColorShort;
+            else TxtCost[i].color = ColorEnough;
         }
     }
 
@@ -224,25 +224,25 @@ public class uiSpells : uiWidget {
     /// Needs a selected slot (Selected &gt;= 0); -1 would index out of range.
     /// </summary>
     public void coolDown() {
-        var cdt = GameSetup.spellCoolDown(Selected, Game.API.Data.Spell[Selected]);
+        var coolDownTime = GameSetup.spellCoolDown(Selected, Game.API.Data.Spell[Selected]);
 
         Cooling[Selected] = true;
         CoolDown[Selected].SetActive(true);
         switch (Selected) {
             case 0:
-                Clock.motion(coolDownSome0, cdt);
+                Clock.motion(coolDownSome0, coolDownTime);
                 break;
             case 1:
-                Clock.motion(coolDownSome1, cdt);
+                Clock.motion(coolDownSome1, coolDownTime);
                 break;
             case 2:
-                Clock.motion(coolDownSome2, cdt);
+                Clock.motion(coolDownSome2, coolDownTime);
                 break;
             case 3:
-                Clock.motion(coolDownSome3, cdt);
+                Clock.motion(coolDownSome3, coolDownTime);
                 break;
             case 4:
-                Clock.motion(coolDownSome4, cdt);
+                Clock.motion(coolDownSome4, coolDownTime);
                 break;
         }
     }
@@ -252,8 +252,7 @@ public class uiSpells : uiWidget {
     /// Cooling clears only when t reaches tt.
     /// </summary>
     public void coolDownSomeX(int i, float t, float tt) {
-        var p = Mathf.RoundToInt((39 * t / tt));
-        HourGlass[i].setSprite(p);
+        HourGlass[i].setSprite(Mathf.RoundToInt(39 * t / tt));
         if (t >= tt) {
             CoolDown[i].SetActive(false);
             Cooling[i] = false;

@@ -24,10 +24,10 @@ public class uiSprite : MonoBehaviour {
 
    void Update() {
       if(Speed > 0f) {
-         float diff = Time.time - StartTime;
+         float elapsed = Time.time - StartTime;
          // Frame number is elapsed seconds times Speed, rounded; at Speed 10, 0.26 s gives frame
          // 3. A Speed of zero or below freezes the current sprite.
-         int index = Mathf.RoundToInt(Speed * diff);
+         int index = Mathf.RoundToInt(Speed * elapsed);
          if(Loop) {
             // Wraps past the last frame; with 4 sprites, index 9 shows frame 1.
             int mod = index % Sprites.Length;

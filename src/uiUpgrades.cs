@@ -19,10 +19,10 @@ public class uiUpgrades : uiWidget {
 	public GameObject GetReward;
 
 	private Handlers.Simple OutHandler;
-	private Image Tab1;
-	private Image Tab2;
-	private Image Tab3;
-	private Image Tab4;
+	private Image TabCastle;
+	private Image TabWarriors;
+	private Image TabSpells;
+	private Image TabRunes;
 	private Color ColorEnough;
 	private Color ColorShort;
 	private int Selected;
@@ -117,10 +117,10 @@ public class uiUpgrades : uiWidget {
 		// POPULATE UI
 
 		// grab images from tabs
-		Tab1 = transform.Find("Tab Castle").gameObject.GetComponent<Image>();
-		Tab2 = transform.Find("Tab Warriors").gameObject.GetComponent<Image>();
-		Tab3 = transform.Find("Tab Spells").gameObject.GetComponent<Image>();
-		Tab4 = transform.Find("Tab Runes").gameObject.GetComponent<Image>();
+		TabCastle = transform.Find("Tab Castle").gameObject.GetComponent<Image>();
+		TabWarriors = transform.Find("Tab Warriors").gameObject.GetComponent<Image>();
+		TabSpells = transform.Find("Tab Spells").gameObject.GetComponent<Image>();
+		TabRunes = transform.Find("Tab Runes").gameObject.GetComponent<Image>();
 
 		// cache affordable and unaffordable cost colors
 		ColorEnough = new Color(0f, 0f, 0f, 1f);
@@ -320,10 +320,10 @@ public class uiUpgrades : uiWidget {
 		// The Active guard ignores button presses while the popup is animating or covered by a
 		// child panel.
 		if (!Active) return;
-		Tab1.sprite = TabSelected;
-		Tab2.sprite = TabNormal;
-		Tab3.sprite = TabNormal;
-		Tab4.sprite = TabNormal;
+		TabCastle.sprite = TabSelected;
+		TabWarriors.sprite = TabNormal;
+		TabSpells.sprite = TabNormal;
+		TabRunes.sprite = TabNormal;
 		Castle.SetActive(true);
 		Warriors.SetActive(false);
 		Spells.SetActive(false);
@@ -334,10 +334,10 @@ public class uiUpgrades : uiWidget {
 	// show Warriors tab
 	public void tabWarriors() {
 		if (!Active) return;
-		Tab1.sprite = TabNormal;
-		Tab2.sprite = TabSelected;
-		Tab3.sprite = TabNormal;
-		Tab4.sprite = TabNormal;
+		TabCastle.sprite = TabNormal;
+		TabWarriors.sprite = TabSelected;
+		TabSpells.sprite = TabNormal;
+		TabRunes.sprite = TabNormal;
 		Castle.SetActive(false);
 		Warriors.SetActive(true);
 		Spells.SetActive(false);
@@ -348,10 +348,10 @@ public class uiUpgrades : uiWidget {
 	// show Spells tab
 	public void tabSpells() {
 		if (!Active) return;
-		Tab1.sprite = TabNormal;
-		Tab2.sprite = TabNormal;
-		Tab3.sprite = TabSelected;
-		Tab4.sprite = TabNormal;
+		TabCastle.sprite = TabNormal;
+		TabWarriors.sprite = TabNormal;
+		TabSpells.sprite = TabSelected;
+		TabRunes.sprite = TabNormal;
 		Castle.SetActive(false);
 		Warriors.SetActive(false);
 		Spells.SetActive(true);
@@ -362,10 +362,10 @@ public class uiUpgrades : uiWidget {
 	// show Runes tab
 	public void tabRunes() {
 		if (!Active) return;
-		Tab1.sprite = TabNormal;
-		Tab2.sprite = TabNormal;
-		Tab3.sprite = TabNormal;
-		Tab4.sprite = TabSelected;
+		TabCastle.sprite = TabNormal;
+		TabWarriors.sprite = TabNormal;
+		TabSpells.sprite = TabNormal;
+		TabRunes.sprite = TabSelected;
 		Castle.SetActive(false);
 		Warriors.SetActive(false);
 		Spells.SetActive(false);

@@ -37,11 +37,11 @@ public class uiVictory: uiWidget
 		getText("Gold").text = ""+Numbers.format(Bonus);
 
 		// Stars
-		float HP = Game.Castle.HP/Game.Castle.TotalHP;
+		float ratio = Game.Castle.HP/Game.Castle.TotalHP;
 		// The ratio of castle HP to total HP picks the stars, e.g. 45/50 = 0.9 gives three stars
 		// and 20/50 = 0.4 gives only the first.
-		getObj("Stars/2").SetActive(HP >= 0.5f);
-		getObj("Stars/3").SetActive(HP >= 0.9f);
+		getObj("Stars/2").SetActive(ratio >= 0.5f);
+		getObj("Stars/3").SetActive(ratio >= 0.9f);
 
 		// Localization
 		getText("Header/Caption").text = Lang.fetch("victory");

@@ -58,7 +58,7 @@ public class uiWarrior: uiWidget
 		// Get the stats
 		int actual_level = level;
 		if(level == 0) actual_level = 1;
-		float smp = GameSetup.warriorManaCost(index);
+		float manaCost = GameSetup.warriorManaCost(index);
 		float hp = GameSetup.warriorHP(index,actual_level);
 		float mda = GameSetup.warriorMeleeDamage(index,actual_level);
 		float mga = GameSetup.warriorMagicDamage(index,actual_level);
@@ -66,7 +66,7 @@ public class uiWarrior: uiWidget
 		float mar = GameSetup.warriorMagicArmor(index,actual_level);
 
 		// Set the stats
-		getText("Stats/Stat1").text = ""+smp;
+		getText("Stats/Stat1").text = ""+manaCost;
 		getText("Stats/Stat2").text = ""+hp;
 		getText("Stats/Stat3").text = ""+mda;
 		getText("Stats/Stat4").text = ""+mga;
@@ -96,16 +96,14 @@ public class uiWarrior: uiWidget
 			float mda2 = GameSetup.warriorMeleeDamage(index,level+1);
 			float mga2 = GameSetup.warriorMagicDamage(index,level+1);
 			float ma2 = GameSetup.warriorMeleeArmor(index,level+1);
-			float mga3 = GameSetup.warriorMagicArmor(index,level+1);
+			float mar2 = GameSetup.warriorMagicArmor(index,level+1);
 
 			// Upgrade stats
 			float deltaHP = hp2 - hp;
 			float deltaMDA = mda2 - mda;
 			float deltaMGA = mga2 - mga;
 			float deltaMA = ma2 - ma;
-			// Magic armor gain compares the next level against the current magic armor (mar), not
-			// magic damage.
-			float deltaMGA2 = mga3 - mar;
+			float deltaMAR = mar2 - mar;
 
 			// Set the stats
 			getText("Upgrade/Up1").text = "";
@@ -114,7 +112,7 @@ public class uiWarrior: uiWidget
 			getText("Upgrade/Up3").text = deltaMDA > 0 ? "+"+deltaMDA : "";
 			getText("Upgrade/Up4").text = deltaMGA > 0 ? "+"+deltaMGA : "";
 			getText("Upgrade/Up5").text = deltaMA > 0 ? "+"+deltaMA : "";
-			getText("Upgrade/Up6").text = deltaMGA2 > 0 ? "+"+deltaMGA2 : "";
+			getText("Upgrade/Up6").text = deltaMAR > 0 ? "+"+deltaMAR : "";
 		}
 
 		popIn();
