@@ -157,7 +157,7 @@ public class BattleField {
 		
 		// The day banner pops at 1.5 seconds; wave data loads at 0.5 and warriors at 0.6, so both
 		// are ready before firstWave runs at 3.
-		Clock.evt((Handlers.Float) uiBattleDay.popCenter, 1.5f, 2f, false);
+		Clock.evt(uiBattleDay.popCenter, 1.5f, 2f, false);
 		
 		InBattle = true;
 		FinalWave = false;
@@ -174,7 +174,7 @@ public class BattleField {
 		uiLoad.activate(1.5f);
 		
 		Clock.evt(new Handlers.Simple(wManager.loadBattleDay), 0.5f, false);
-		Clock.evt((Handlers.Simple) Prefabs.loadWarriors, 0.6f, false);
+		Clock.evt(Prefabs.loadWarriors, 0.6f, false);
 	}
 	
 	private void firstWave () {
@@ -216,7 +216,7 @@ public class BattleField {
 		
 		
 		// Show interstitial
-		Clock.evt((Handlers.Simple) uiInterstitial.watch, 0.4f, false);
+		Clock.evt(uiInterstitial.watch, 0.4f, false);
 		
 		
 		// The restart comes at 2 seconds, shortly before the 2.1 second loading screen closes.
@@ -404,7 +404,7 @@ public class BattleField {
 	public void upgradeAfterBattle () {
 		unloadBattle(1);
 		// Show interstitial
-		Clock.evt((Handlers.Simple) uiInterstitial.watch, 0.4f, false);
+		Clock.evt(uiInterstitial.watch, 0.4f, false);
 		Clock.evt(new Handlers.Simple(toUpgrades), 1f, false);
 	}
 	
@@ -574,9 +574,7 @@ public class BattleField {
 		
 		// Death!
 				
-		fxDeath dth = new fxDeath();
-		
-		if (!dth.cast()) {
+		if (!new fxDeath().cast()) {
 			uiWarning.activate(Lang.fetch("no_enemies_near"), 5f);
 			return false;
 		}

@@ -66,8 +66,8 @@ public class InputManager
 		// e.g. on a 2272-pixel-wide screen the factor is 0.5, so offsets are halved into the 1136
 		// reference.
 		ScaleFactor = 1136.0f / Screen.width;
-		ScreenMX = (float)Screen.width * 0.5f;
-		ScreenMY = (float)Screen.height * 0.5f;
+		ScreenMX = Screen.width * 0.5f;
+		ScreenMY = Screen.height * 0.5f;
 
 	} // constructor
 

@@ -71,7 +71,7 @@ public class Numbers
 
 		if(count < 1)
 			count = 1;
-		val = Mathf.FloorToInt(Random.Range(0.0f,(float)(count - 0.01f)));
+		val = Mathf.FloorToInt(Random.Range(0.0f,count - 0.01f));
 		if(val >= count)
 			val = 0;
 

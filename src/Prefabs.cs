@@ -73,7 +73,7 @@ public class Prefabs
 				{
 					// Load it
 					Warriors[c].Path = Game.Warriors.PATHS[c];
-					Warriors[c].Asset = (Object)Resources.Load(Game.Warriors.PATHS[c]);
+					Warriors[c].Asset = Resources.Load(Game.Warriors.PATHS[c]);
 				}
 			}
 		}
@@ -151,7 +151,7 @@ public class Prefabs
 		Object prefab;
 
 
-		prefab = (Object)Resources.Load(path);
+		prefab = Resources.Load(path);
 		if(prefab == null)
 			return(null);
 

@@ -91,7 +91,7 @@ public class XUI : MonoBehaviour {
 	/// none. An index of 0 or more sets its draw order among siblings.
 	/// </summary>
 	public uiWidget activate (GameObject prefab, float posx=0, float posy=0, int index=-1) {
-		GameObject obj = (GameObject)Instantiate(prefab);
+		GameObject obj = Instantiate(prefab);
 		obj.transform.SetParent(Root);
 		RectTransform rt = obj.GetComponent<RectTransform>();
 		rt.anchoredPosition = new Vector2(posx, posy);

@@ -662,8 +662,7 @@ public class aiWarrior : aiUnit
         this.RestoreFX1 = Prefabs.clone(Game.FX.HealGround, Root.GroundFX, new Vector3(this.Pos.x, this.Pos.y, 0));
         if (this.RestoreFX1 != null)
         {
-            fxSprite fx = this.RestoreFX1.GetComponent<fxSprite>();
-            fx.follow(this.transform);
+            this.RestoreFX1.GetComponent<fxSprite>().follow(this.transform);
         }
 
         // effect on top of unit
@@ -675,8 +674,7 @@ public class aiWarrior : aiUnit
         this.RestoreFX2 = Prefabs.clone(Game.FX.HealSparkle, Root.FX, new Vector3(qx, qy, qz));
         if (this.RestoreFX2 != null)
         {
-            fxSprite fx = this.RestoreFX2.GetComponent<fxSprite>();
-            fx.follow(this.transform);
+            this.RestoreFX2.GetComponent<fxSprite>().follow(this.transform);
         }
 
         // Both effects are removed after 2 seconds, or by the next restore.

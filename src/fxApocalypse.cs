@@ -33,7 +33,6 @@ public class fxApocalypse:fxSpell
 
 	public override bool cast(Vector2 pos)
 	{
-		float castleX;
 		int total;
 		int c;
 
@@ -49,7 +48,7 @@ public class fxApocalypse:fxSpell
 		// Strikes are scheduled before Targets is built; this is fine because the first fires no
 		// earlier than the next pulse.
 		for(c=0;c<total;++c)
-			Clock.evt(oneStrike, 0.1f + (float)c * 0.5f);
+			Clock.evt(oneStrike, 0.1f + c * 0.5f);
 
 		// Now select a series of different enemy targets
 		aiMinion tar;
@@ -72,7 +71,7 @@ public class fxApocalypse:fxSpell
 				Targets.Add(null);
 			else
 			{
-				index = Mathf.FloorToInt(Random.Range(0.0f,(float)enemies.Count - 0.1f));
+				index = Mathf.FloorToInt(Random.Range(0.0f,enemies.Count - 0.1f));
 				Targets.Add(enemies[index]);
 			}
 		}

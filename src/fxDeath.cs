@@ -45,7 +45,7 @@ public class fxDeath
 		if(Targets.Count < 1)
 			return(null);
 
-		index = Mathf.FloorToInt(Random.Range(0.0f,(float)Targets.Count - 0.1f));
+		index = Mathf.FloorToInt(Random.Range(0.0f,Targets.Count - 0.1f));
 		return(Targets[index]);
 
 	} // randomTarget

@@ -37,8 +37,7 @@ public class fxSprite : UnityEngine.MonoBehaviour
 
         if ( Loop ) // <-- FULL LOOP ANIMATION
         {
-            int x = i % Sprites.Length;
-            SR.sprite = Sprites[x];
+            SR.sprite = Sprites[i % Sprites.Length];
         }
         else if ( i >= Sprites.Length )
         {

@@ -25,7 +25,7 @@ public class uiCheat : uiWidget {
 	}
 
 	void reset() {
-		TxtGold.text = "" + Numbers.format(Game.API.Data.Gold);
+		TxtGold.text = Numbers.format(Game.API.Data.Gold);
 	}
 
 	public void btnNext () {

@@ -24,7 +24,7 @@ public class uiDefeat : uiWidget {
 		getText("Earned").text = Lang.fetch("reward_minions");
 		getText("Retry/Text").text = Lang.fetch("retry");
 		getText("Upgrades/Text").text = Lang.fetch("upgrades");
-		getText("Gold Earned").text = ""+Numbers.format(Battle.Field.Gold);
+		getText("Gold Earned").text = Numbers.format(Battle.Field.Gold);
 	}
 
 	void introMusic() {

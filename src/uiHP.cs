@@ -15,7 +15,7 @@ public class uiHP : uiWidget {
     public static void activate(aiUnit unit) {
         if (!unit.Alive) return;
         if (unit.ActiveBar == null) {
-            GameObject obj = (GameObject)Instantiate(Game.UI.HP);
+            GameObject obj = Instantiate(Game.UI.HP);
             obj.transform.SetParent(Root.HP);
             unit.ActiveBar = obj.GetComponent<uiHP>();
             unit.ActiveBar.Unit = unit;

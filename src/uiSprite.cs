@@ -30,8 +30,7 @@ public class uiSprite : MonoBehaviour {
          int index = Mathf.RoundToInt(Speed * elapsed);
          if(Loop) {
             // Wraps past the last frame; with 4 sprites, index 9 shows frame 1.
-            int mod = index % Sprites.Length;
-            IMG.sprite = Sprites[mod];
+            IMG.sprite = Sprites[index % Sprites.Length];
             IMG.SetNativeSize();
          }else {
             // A one-shot run ends once the rounded index passes the last frame, so the last frame

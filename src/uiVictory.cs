@@ -34,7 +34,7 @@ public class uiVictory: uiWidget
 		IntroMusic = true;
 
 		// Gold
-		getText("Gold").text = ""+Numbers.format(Bonus);
+		getText("Gold").text = Numbers.format(Bonus);
 
 		// Stars
 		float ratio = Game.Castle.HP/Game.Castle.TotalHP;

@@ -35,7 +35,7 @@ public class uiWarrior: uiWidget
 		getText("Desc").text = GameSetup.warriorDesc(index);
 
 		// Get the level
-		int level = (int)Game.API.Data.Warrior[index];
+		int level = Game.API.Data.Warrior[index];
 		// Level 0 means the warrior is locked; the stats below are then shown as for level 1 so
 		// the panel never displays level-0 values.
 		if(level == 0)

@@ -47,15 +47,13 @@ public class uiWidget: MonoBehaviour
 	/**************************************************************************/
 	protected Text getText(string name)
 	{
-		GameObject obj = transform.Find(name).gameObject;
-		return obj.GetComponent<Text>();
+		return transform.Find(name).GetComponent<Text>();
 	}
 
 	/**************************************************************************/
 	protected Image getImage(string name)
 	{
-		GameObject obj = transform.Find(name).gameObject;
-		return obj.GetComponent<Image>();
+		return transform.Find(name).GetComponent<Image>();
 	}
 
 	/******************************************************************************/
