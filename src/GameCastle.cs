@@ -24,7 +24,7 @@ public class GameCastle : UnityEngine.MonoBehaviour
     public void init()
     {
         Game.Castle = this;
-        Wizards = new aiWizard[3];
+        Wizards = new aiWizard[GameSetup.MaxWizards];
         // These child objects must keep the names "Wizard 1" to "Wizard 3" and "Sprite".
         Wizards[0] = transform.Find( "Wizard 1" ).gameObject.GetComponent<aiWizard>();
         Wizards[1] = transform.Find( "Wizard 2" ).gameObject.GetComponent<aiWizard>();

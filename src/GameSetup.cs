@@ -500,7 +500,7 @@ public class GameSetup
 	/// </summary>
 	public static int wizardUpCost(int index, int level)
 	{
-	    if (index < 1 || index > 3 || level < 1 || level > SpellMaxLevel)
+	    if (index < 1 || index > MaxWizards || level < 1 || level > SpellMaxLevel)
 	    {
 	        return 0;
 	    }

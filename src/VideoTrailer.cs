@@ -56,11 +56,11 @@ public class VideoTrailer : MonoBehaviour {
 		Game.API.Data.Spell[3] = 1;
 		Game.API.Data.Spell[4] = 1;
 
-		Game.API.Data.Warrior[1] = 4;
-		Game.API.Data.Warrior[2] = 4;
-		Game.API.Data.Warrior[3] = 4;
-		Game.API.Data.Warrior[4] = 4;
-		Game.API.Data.Warrior[5] = 4;
+		Game.API.Data.Warrior[1] = GameSetup.WarriorMaxLevel;
+		Game.API.Data.Warrior[2] = GameSetup.WarriorMaxLevel;
+		Game.API.Data.Warrior[3] = GameSetup.WarriorMaxLevel;
+		Game.API.Data.Warrior[4] = GameSetup.WarriorMaxLevel;
+		Game.API.Data.Warrior[5] = GameSetup.WarriorMaxLevel;
 	}
 
 	/// <summary>

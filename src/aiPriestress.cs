@@ -8,7 +8,7 @@ public class aiPriestress: aiWarrior
 	/**************************************************************************/
 	protected override void initSpecific()
 	{
-		// These times match the motion durations passed to playMotion below.
+		// The motion durations passed to playMotion below.
 		TimeFire = 0.583f;
 		TimeCast = 0.667f;
 	}
@@ -28,7 +28,7 @@ public class aiPriestress: aiWarrior
 	{
 		Debug.Log("aiPriestress.rangedAttack");
 		
-		playMotion("Fire", aIdle, 0.583f);
+		playMotion("Fire", aIdle, TimeFire);
 		HolyTarget = target;
 		Clock.evt(holyStrike, 0.5f);
 	}
@@ -64,7 +64,7 @@ public class aiPriestress: aiWarrior
 		if(HealTarget == null) return 0;
 
 		// Invoke
-		playMotion("Cast", aIdle, 0.667f);
+		playMotion("Cast", aIdle, TimeCast);
 		Clock.evt(healFX, 0.5f); return 1f;
 	}
 

@@ -151,7 +151,7 @@ public class uiSpells : uiWidget {
     /// Costs above the current mana are shown in red; call again whenever mana changes.
     /// </summary>
     public void resetMana() {
-        for (int i = 0; i <= 4; i++) {
+        for (int i = 0; i <= GameSetup.SpellCount; i++) {
             if (GameSetup.spellManaCost(i) > XUI.Mana.Mana) TxtCost[i].color = ColorShort;
             else TxtCost[i].color = ColorEnough;
         }

@@ -378,12 +378,12 @@ public class uiUpgrades : uiWidget {
 
 	// reset castle/wizard panel
 	private void resetCastle() {
-		// Castle and wizards cap at level 4. At the cap the Buy button is hidden, so btnBuy*
+		// Castle and wizards cap at their max level. At the cap the Buy button is hidden, so btnBuy*
 		// cannot go past it from this screen.
 		int cost;
 
 		// upgrade castle
-		if (Data.Castle >= 4) {
+		if (Data.Castle >= GameSetup.CastleMaxLevel) {
 			CastleCaption1.text = Lang.fetchXXX("level", Data.Castle);
 			CastleWhat1.text = string.Empty;
 			CastleMax1.SetActive(true);
@@ -413,7 +413,7 @@ public class uiUpgrades : uiWidget {
 
 
 		// upgrade wizard 1
-		if (Data.Wizard1 >= 4) {
+		if (Data.Wizard1 >= GameSetup.WizardMaxLevel) {
 			WizardMax1.SetActive(true);
 			WizardUpgrade1.text = string.Empty;
 			WizardWhat1.text = string.Empty;
@@ -440,7 +440,7 @@ public class uiUpgrades : uiWidget {
 
 
 		// upgrade wizard 2
-		if (Data.Wizard2 >= 4) {
+		if (Data.Wizard2 >= GameSetup.WizardMaxLevel) {
 			WizardMax2.SetActive(true);
 			WizardUpgrade2.text = string.Empty;
 			WizardWhat2.text = string.Empty;
@@ -465,7 +465,7 @@ public class uiUpgrades : uiWidget {
 
 
 		// upgrade wizard 3
-		if (Data.Wizard3 >= 4) {
+		if (Data.Wizard3 >= GameSetup.WizardMaxLevel) {
 			WizardMax3.SetActive(true);
 			WizardUpgrade3.text = string.Empty;
 			WizardWhat3.text = string.Empty;
@@ -516,7 +516,7 @@ public class uiUpgrades : uiWidget {
 			}
 			// unlocked or maxed out
 			else {
-				if (Data.Warrior[i] >= 4) {
+				if (Data.Warrior[i] >= GameSetup.WarriorMaxLevel) {
 					WarriorMax[i].SetActive(true);
 					WarriorUp[i].text = string.Empty;
 					WarriorBuy[i].SetActive(false);
@@ -555,8 +555,6 @@ public class uiUpgrades : uiWidget {
 			}
 			// unlocked or maxed out
 			else {
-				// Spells cap at GameSetup.SpellMaxLevel, unlike the fixed 4 used for castle,
-				// wizards and warriors.
 				if (Data.Spell[i] >= GameSetup.SpellMaxLevel) {
 					SpellMax[i].SetActive(true);
 					SpellUp[i].text = string.Empty;
