@@ -188,7 +188,7 @@ public class aiWarrior : aiUnit
                     return;
                 }
 
-                // moving while target is to our right, while we are stuck at -4?
+                // moving while target is to our right, while we are stuck at BattleX?
 
                 // (melees are to our LEFT, and we stop there and cannot reach past them)
 
